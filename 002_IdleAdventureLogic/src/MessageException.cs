@@ -1,0 +1,11 @@
+using System;
+
+namespace IdleAdventure.Logic
+{
+    public class MessageException : Exception
+    {
+        public MessageException(string msg) : base(msg)
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace IdleAdventure.Logic
+{
+    public class ScheduleTask
+    {
+        public TaskTypeEnum TaskType { get; set; }
+    }
+}
