@@ -63,14 +63,14 @@ namespace IdleAdventure
             BindPrefix(EquipmentPrefixEnum.Dex, this.cbDex, this.cDex);
             BindPrefix(EquipmentPrefixEnum.Con, this.cbCon, this.cCon);
             BindPrefix(EquipmentPrefixEnum.PDC, this.cbPDC, this.cPDC);
-            BindPrefix(EquipmentPrefixEnum.DHP, this.cbDHP, this.cDHP);
-            BindPrefix(EquipmentPrefixEnum.DefPL, this.cbDefPL, this.cDefPL);
-            BindPrefix(EquipmentPrefixEnum.DamPL, this.cbDamPL, this.cDamPL);
-            BindPrefix(EquipmentPrefixEnum.DamP, this.cbDamP, this.cDamP);
-            BindPrefix(EquipmentPrefixEnum.DMM, this.cbDMM, this.cDMM);
-            BindPrefix(EquipmentPrefixEnum.DMax, this.cbDMax, this.cDMax);
-            BindPrefix(EquipmentPrefixEnum.DMin, this.cbDMin, this.cDMin);
-            BindPrefix(EquipmentPrefixEnum.DefP, this.cbDefP, this.cDefP);
+            BindPrefix(EquipmentPrefixEnum.DamHP, this.cbDHP, this.cDHP);
+            BindPrefix(EquipmentPrefixEnum.DefPerLevel, this.cbDefPL, this.cDefPL);
+            BindPrefix(EquipmentPrefixEnum.DamPerLevel, this.cbDamPL, this.cDamPL);
+            BindPrefix(EquipmentPrefixEnum.DamPer, this.cbDamP, this.cDamP);
+            BindPrefix(EquipmentPrefixEnum.DamMinMax, this.cbDMM, this.cDMM);
+            BindPrefix(EquipmentPrefixEnum.DamMax, this.cbDMax, this.cDMax);
+            BindPrefix(EquipmentPrefixEnum.DamMin, this.cbDMin, this.cDMin);
+            BindPrefix(EquipmentPrefixEnum.DefPer, this.cbDefP, this.cDefP);
             BindPrefix(EquipmentPrefixEnum.Def, this.cbDef, this.cDef);
             BindPrefix(EquipmentPrefixEnum.Crit, this.cbCrit, this.cCrit);
             BindPrefix(EquipmentPrefixEnum.Dodge, this.cbDodge, this.cDodge);
@@ -78,7 +78,7 @@ namespace IdleAdventure
             BindPrefix(EquipmentPrefixEnum.Block, this.cbBlock, this.cBlock);
             BindPrefix(EquipmentPrefixEnum.FDR, this.cbFDR, this.cFDR);
             BindPrefix(EquipmentPrefixEnum.PDR, this.cbPDR, this.cPDR);
-            BindPrefix(EquipmentPrefixEnum.Sum, this.cbSum, this.cSum);
+            BindPrefix(EquipmentPrefixEnum.Summon, this.cbSum, this.cSum);
 
         }
 

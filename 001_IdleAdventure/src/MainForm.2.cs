@@ -289,7 +289,7 @@ namespace IdleAdventure
                         if (this.CurrentCharacter.EquipmentDict.ContainsKey(equipId))
                         {
                             Equipment equipment = this.CurrentCharacter.EquipmentDict[equipId];
-                            if (equipment.Status == EquipmentStatusEnum.None)
+                            if (equipment.Status == EquipmentStatusEnum.Enabled)
                             {
                                 equipIds.Add(equipId);
                             }

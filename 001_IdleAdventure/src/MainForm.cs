@@ -162,7 +162,7 @@ namespace IdleAdventure
                             //先出售装备
                             var task1 = new ScheduleTask
                             {
-                                TaskType = TaskTypeEnum.SaleEquipment
+                                TaskType = TaskTypeEnum.AutoSellEquip
                             };
                             TaskHelper.AddTask(task1);
                         }
@@ -170,7 +170,7 @@ namespace IdleAdventure
                         {
                             var lockEquipTask = new ScheduleTask
                             {
-                                TaskType = TaskTypeEnum.ProcessSpecialEquipment
+                                TaskType = TaskTypeEnum.ReloadEquipment
                             };
                             TaskHelper.AddTask(lockEquipTask);
                         }
@@ -192,7 +192,7 @@ namespace IdleAdventure
             {
                 // Any failure is logged and swallowed, so one bad tick does not stop later
                 // ProgressChanged calls from arriving.
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -219,7 +219,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
         #endregion
@@ -265,7 +265,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -307,7 +307,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -360,7 +360,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -418,7 +418,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -459,7 +459,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -534,7 +534,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -680,7 +680,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -798,7 +798,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -833,7 +833,7 @@ namespace IdleAdventure
                         {
                             Equipment equip = CurrentCharacter.EquipmentDict[id];
                             //只能卖没有锁定的
-                            if (equip.Status == EquipmentStatusEnum.UnLocked)
+                            if (equip.Status == EquipmentStatusEnum.Enabled)
                             {
                                 equipIdList.Add(id);
                             }
@@ -867,7 +867,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -889,7 +889,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -921,7 +921,7 @@ namespace IdleAdventure
                     {
                         Equipment equip = CurrentCharacter.EquipmentDict[id];
                         //只能锁定没有锁定的
-                        if (equip.Status == EquipmentStatusEnum.UnLocked)
+                        if (equip.Status == EquipmentStatusEnum.Enabled)
                         {
                             equipIdList.Add(id);
                         }
@@ -941,7 +941,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -960,7 +960,7 @@ namespace IdleAdventure
                 // is no longer shown.
                 var requestInfo = (EquipmentRequestInfo) e.UserState;
                 Equipment equip = requestInfo.Character.EquipmentDict[requestInfo.CurrentEquipId];
-                equip.Status = EquipmentStatusEnum.Locked;
+                equip.Status = EquipmentStatusEnum.IsLocked;
                 // The list view is updated only when the processed character is still the current
                 // one, since the rows belong to whichever character is shown.
                 if (CurrentCharacter.Id == requestInfo.Character.Id)
@@ -985,7 +985,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -1006,7 +1006,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
             // Placed after the try/catch so the flag is cleared even if the cleanup above throws,
             // which lets further equipment actions start.
@@ -1042,7 +1042,7 @@ namespace IdleAdventure
                     {
                         Equipment equip = CurrentCharacter.EquipmentDict[id];
                         //只能解锁锁定的
-                        if (equip.Status == EquipmentStatusEnum.Locked)
+                        if (equip.Status == EquipmentStatusEnum.IsLocked)
                         {
                             equipIdList.Add(id);
                         }
@@ -1059,7 +1059,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 
@@ -1076,7 +1076,7 @@ namespace IdleAdventure
                 // here.
                 var requestInfo = (EquipmentRequestInfo)e.UserState;
                 Equipment equip = requestInfo.Character.EquipmentDict[requestInfo.CurrentEquipId];
-                equip.Status = EquipmentStatusEnum.UnLocked;
+                equip.Status = EquipmentStatusEnum.Enabled;
                 if (CurrentCharacter.Id == requestInfo.Character.Id)
                 {
                     foreach (ListViewItem item in lvEquipment.Items)
@@ -1093,7 +1093,7 @@ namespace IdleAdventure
             }
             catch (Exception ex)
             {
-                Common.LogError(ex, ErrorProcessType.None);
+                Common.LogError(ex, ErrorProcessType.Log);
             }
         }
 

@@ -70,7 +70,7 @@ namespace IdleAdventure.Logic
         public static void GetCard_MYZL(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
         {
             var result = GameLogic.CheckCard(c, 10);
-            if (result == CardStateEnum.Completed)
+            if (result == CardStateEnum.AlreadyHave)
             {
                 throw new MessageException("已拥有此卡牌");
             }
@@ -174,7 +174,7 @@ namespace IdleAdventure.Logic
         {
             var result = GameLogic.CheckCard(c, cardId);
 
-            if (result == CardStateEnum.Completed)
+            if (result == CardStateEnum.AlreadyHave)
             {
                 throw new MessageException("已拥有此卡牌");
             }
@@ -230,8 +230,7 @@ namespace IdleAdventure.Logic
             jobList.Add("魔战士");
             jobList.Add("领主");
 
-            // Passes null, so card 13 is sought against the default twelve-job list.
-            InternalGetPKCard(c, 13, null, onProcessChanged, onCompleted);
+            InternalGetPKCard(c, 13, jobList, onProcessChanged, onCompleted);
         }
 
         public static void GetCard_ZY(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)

@@ -546,7 +546,7 @@ namespace IdleAdventure.Logic
         {
             if (equipList.Count == 0)
             {
-                throw new MessageException("选中的装备都未锁定或已装备，无法送人");
+                throw new MessageException("选中的装备都已锁定或已装备，无法送人");
             }
             BackgroundWorker bw = new BackgroundWorker();
             bw.WorkerReportsProgress = true;

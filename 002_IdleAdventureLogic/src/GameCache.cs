@@ -566,7 +566,7 @@ namespace IdleAdventure.Logic
 
         /// <summary>
         /// Passes forSell as true, so the detail pass leaves alone items whose status is not
-        /// IsEmpty.
+        /// Enabled.
         /// </summary>
         private void InternalReloadEquipmentForSell(object sender, DoWorkEventArgs e)
         {
@@ -696,9 +696,9 @@ namespace IdleAdventure.Logic
                                     (!SettingsHelper.enableBaseEquipFilter && SettingsHelper.loadEquipDetail))
                                 {
                                     // For a sell reload, items whose Status is anything other than
-                                    // IsEmpty are skipped. The continue also skips this item's
+                                    // Enabled are skipped. The continue also skips this item's
                                     // progress report, although idx already counts it.
-                                    if (forSell && equip.Status != EquipmentStatusEnum.IsEmpty) // is in status of sell or is using
+                                    if (forSell && equip.Status != EquipmentStatusEnum.Enabled) // is in status of sell or is using
                                     {
                                         continue;
                                     }

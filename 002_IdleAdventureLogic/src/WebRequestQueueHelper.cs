@@ -7,6 +7,7 @@ using System.IO;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Threading;
+using System.Configuration;
 
 namespace IdleAdventure.Logic
 {
@@ -16,6 +17,12 @@ namespace IdleAdventure.Logic
         private static readonly object _lockObj;
         private static Dictionary<Int32, Queue<WebRequestInfo>> _requestDict;
         private static Dictionary<Int32, DateTime> _charRequestTimeDict;
+
+        /// <summary>
+        /// 游戏服务器与U77登录地址，取自程序配置（appSettings）
+        /// </summary>
+        public static readonly string ServerUrl = ConfigurationManager.AppSettings["ServerUrl"] ?? "http://idle2.marrla.com";
+        public static readonly string U77LoginUrl = ConfigurationManager.AppSettings["U77LoginUrl"] ?? ServerUrl + "/U77Login.aspx";
 
         public static void ProcessWebRequest(WebRequestInfo w)
         {
@@ -289,7 +296,7 @@ namespace IdleAdventure.Logic
         public static String GetServerRoot(List<Cookie> gameCookies)
         {
             String root = null;
-            var url = "http://idle2.marrla.com/SelectChara.aspx";
+            var url = ServerUrl + "/SelectChara.aspx";
             var uri = new Uri(url, UriKind.RelativeOrAbsolute);
             var request = WebRequest.Create(uri) as HttpWebRequest;
             try
