@@ -367,7 +367,7 @@ namespace IdleAdventure
             lblPK_Revive.Text = string.Format("{0}", CurrentCharacter.PKResult.ReviveCount);
             lblPK_Win10Percent.Text = string.Format("{0}", CurrentCharacter.PKResult.WinAt10PercentCount);
             // The duel log is set as RTF, so CurrentPKLog is expected to hold RTF markup.
-            txtPKLog.Rtf = CurrentCharacter.PKResult.CurrentPKLog;
+            txtPKLog.Rtf = CurrentCharacter.PKResult.CurrentPKLog ?? string.Empty;
         }
         #endregion
 
@@ -572,12 +572,11 @@ namespace IdleAdventure
                 CheckIfCanPK();
                 CardHelper.GetCard_SS(CurrentCharacter, OnPKFightProcessChanged, OnPKFightCompleted);
                 UpdateFightStopButton();
-                
+                IsProcessing = true;
             }
             catch (Exception ex)
             {
                 Common.LogError(ex);
-                IsProcessing = false;
             }
         }
 

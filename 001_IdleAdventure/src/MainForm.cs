@@ -245,9 +245,8 @@ namespace IdleAdventure
                     // total of 21 it starts anyway.
                     if (fightCount >= 10)
                     {
-                        // The VIP sum runs over every character in CharacterDict, across all login
-                        // emails, not only those on this account.
-                        if (Common.Sum(GameCache.CharacterDict.Values, p => p.ComputeVipLevel) <= 20)
+                        // The VIP sum runs over the characters of this account only.
+                        if (Common.Sum(Common.Where(GameCache.CharacterDict.Values, p => p.LoginEmail == currentCharacter.LoginEmail), p => p.ComputeVipLevel) <= 20)
                         {
                             Common.Log(string.Format("每个账号只能同时10个角色挂机，{0}跳过挂机", currentCharacter.Name));
                             continue;
@@ -295,7 +294,7 @@ namespace IdleAdventure
                 // over the limit aborts with a message instead of being skipped.
                 if (fightCount >= 10)
                 {
-                    if (Common.Sum(GameCache.CharacterDict.Values, p => p.ComputeVipLevel) <= 20)
+                    if (Common.Sum(Common.Where(GameCache.CharacterDict.Values, p => p.LoginEmail == CurrentCharacter.LoginEmail), p => p.ComputeVipLevel) <= 20)
                     {
                         throw new MessageException("每个账号只能同时10个角色挂机，帐号内所有角色总VIP和超过20可以不受限制");
                     }

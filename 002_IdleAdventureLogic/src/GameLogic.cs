@@ -5,6 +5,7 @@
  */
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Net;
 using Newtonsoft.Json.Linq;
@@ -52,7 +53,7 @@ namespace IdleAdventure.Logic
             Dictionary<string, string> dict = new Dictionary<string, string>();
             for (int i = 0; i < keyValues.Length; i += 2)
             {
-                dict[keyValues[i].ToString()] = Common.UrlEncode(Convert.ToString(keyValues[i + 1]));
+                dict[keyValues[i].ToString()] = Common.UrlEncode(Convert.ToString(keyValues[i + 1], CultureInfo.InvariantCulture));
             }
             return dict;
         }

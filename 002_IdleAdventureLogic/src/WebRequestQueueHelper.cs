@@ -21,8 +21,8 @@ namespace IdleAdventure.Logic
         /// <summary>
         /// 游戏服务器与U77登录地址，取自程序配置（appSettings）
         /// </summary>
-        public static readonly string ServerUrl = ConfigurationManager.AppSettings["ServerUrl"] ?? "http://idle2.marrla.com";
-        public static readonly string U77LoginUrl = ConfigurationManager.AppSettings["U77LoginUrl"] ?? ServerUrl + "/U77Login.aspx";
+        public static string ServerUrl = ConfigurationManager.AppSettings["ServerUrl"] ?? "http://idle2.marrla.com";
+        public static string U77LoginUrl = ConfigurationManager.AppSettings["U77LoginUrl"] ?? ServerUrl + "/U77Login.aspx";
 
         public static void ProcessWebRequest(WebRequestInfo w)
         {

@@ -1,0 +1,343 @@
+/*
+ * The main window's jobs, on a MainForm opened by the login form for two saved accounts against
+ * a stand-in server of its own, under Xvfb.
+ */
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using IdleAdventure;
+using IdleAdventure.Logic;
+using Xunit;
+using static IdleAdventureTests.TestEnvironment;
+
+namespace IdleAdventureTests
+{
+    /// <summary>
+    /// Logs in through the login form: one account saved before, one typed in.
+    /// </summary>
+    public class UiFixture : IDisposable
+    {
+        public readonly LoginForm Login;
+        public readonly MainForm Main;
+
+        public UiFixture()
+        {
+            UseServer(18091);
+            SettingsHelper.loginAccounts.Clear();
+            SettingsHelper.loginAccounts["hero@example.com"] = "hero123";
+            Login = Ui(() => { var f = new LoginForm(); f.Show(); return f; });
+            Main = LogIn(Login, "sun@example.com", "sun456");
+        }
+
+        public static MainForm LogIn(LoginForm form, string email, string password)
+        {
+            var before = Ui(() => Application.OpenForms.OfType<MainForm>().ToList());
+            Ui(() =>
+            {
+                Get<TextBox>(form, "txtEmail").Text = email;
+                Get<TextBox>(form, "txtPassword").Text = password;
+                Get<Button>(form, "btnLogin").PerformClick();
+            });
+            WaitUi(() => Application.OpenForms.OfType<MainForm>().Except(before).Any(), 300);
+            return Ui(() => Application.OpenForms.OfType<MainForm>().Except(before).Single());
+        }
+
+        public static void StopFights(MainForm main)
+        {
+            foreach (var c in main.GameCache.CharacterDict.Values.Where(c => c.IsFighting))
+            {
+                c.StopFight();
+            }
+        }
+
+        public void Dispose()
+        {
+            StopFights(Main);
+        }
+    }
+
+    [CollectionDefinition("Game", DisableParallelization = true)]
+    public class GameCollection : ICollectionFixture<UiFixture>
+    {
+    }
+
+    [Collection("Game")]
+    [TestCaseOrderer("IdleAdventureTests.DeclarationOrderer", "IdleAdventureTests")]
+    public class MainFormTests
+    {
+        readonly MainForm main;
+
+        public MainFormTests(UiFixture fixture)
+        {
+            main = fixture.Main;
+            TakeMessages();
+        }
+
+        T Control<T>(string name)
+        {
+            return Get<T>(main, name);
+        }
+
+        Character Select(int id)
+        {
+            return Ui(() =>
+            {
+                var c = main.GameCache.CharacterDict[id];
+                Control<ListBox>("lbCharacter").SelectedItem = c;
+                return c;
+            });
+        }
+
+        void Click(string button)
+        {
+            Ui(() => Control<Button>(button).PerformClick());
+        }
+
+        ListViewItem Row(int equipId)
+        {
+            return Control<ListView>("lvEquipment").Items.Cast<ListViewItem>().SingleOrDefault(i => (int)i.Tag == equipId);
+        }
+
+        /// <summary>Ticks only the rows of these items.</summary>
+        void Check(params int[] equipIds)
+        {
+            Ui(() =>
+            {
+                foreach (ListViewItem item in Control<ListView>("lvEquipment").Items)
+                {
+                    item.Checked = equipIds.Contains((int)item.Tag);
+                }
+            });
+        }
+
+        [Fact]
+        public void SelectingACharacterShowsItsDetailsCardsAndButtons()
+        {
+            var c = Select(1003);
+            Ui(() =>
+            {
+                Assert.Same(c, main.CurrentCharacter);
+                Assert.Equal("烈阳", Control<Label>("lblCharacterName").Text);
+                Assert.Equal("105", Control<Label>("lblLevel").Text);
+                Assert.Same(c.Map, Control<ListBox>("lbMap").SelectedItem);
+                Assert.StartsWith("力量之卡", Control<Label>("lblSmallCard1_Name").Text);
+                Assert.Equal(c.ReversalCard.CurrentBrokenCardCount.ToString(), Control<Label>("lblBrokenCardCount").Text);
+                Assert.Equal(c.DisplayName, Control<Label>("lblDuegonChar1").Text);
+                // VIP 0: PK and the VIP2 card buttons stay off
+                Assert.False(Control<Button>("btnStartPK").Enabled);
+                Assert.False(Control<Button>("btnCard_SS").Enabled);
+                Assert.False(Control<Button>("btnFight").Visible);
+            });
+            Select(1001);
+            Ui(() => Assert.Equal("请", Control<Label>("lblSmallCard1_Name").Text));
+        }
+
+        [Fact]
+        public void FightsShowInTheLiveLogAndStatisticsUntilTheyAreReset()
+        {
+            var c = Select(1003);
+            Assert.True(c.IsFighting);
+            WaitUi(() => Control<RichTextBox>("txtBattleLog").Text.Length > 0 && c.FightCount > 0 && Control<Label>("lblFightCount").Text != "0/0/0");
+            Ui(() =>
+            {
+                Control<Button>("btnRefresh").PerformClick();
+                Assert.Equal("0", Control<Label>("lblTotalFightExp").Text);
+                Assert.StartsWith("0/", Control<Label>("lblFightCount").Text);
+            });
+        }
+
+        [Fact]
+        public void MapChangeMovesTheCharacterAndInnerWorldNeedsLevel90()
+        {
+            var c = Select(1002);
+            var map = main.GameCache.MapDict["寒冰海岸"];
+            Ui(() =>
+            {
+                Control<ListBox>("lbMap").SelectedItem = map;
+                Control<CheckBox>("cbInnerWorld").Checked = false;
+                Control<Button>("btnChangeMap").PerformClick();
+                Assert.Same(map, c.Map);
+                Assert.Equal("寒冰海岸", Control<Label>("lblMap").Text);
+                Assert.Equal(0, Control<TabControl>("tc").SelectedIndex);
+            });
+
+            var low = Select(1001);
+            var before = low.Map;
+            Ui(() =>
+            {
+                Control<ListBox>("lbMap").SelectedItem = map;
+                Control<CheckBox>("cbInnerWorld").Checked = true;
+                Control<Button>("btnChangeMap").PerformClick();
+            });
+            Assert.Same(before, low.Map);
+            Assert.Contains("等级太低，不能进入里世界", File.ReadAllText(Path.Combine(Dir, DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
+        }
+
+        [Fact]
+        public void DungeonPartyIsSavedAndDeleted()
+        {
+            var c = Select(1003);
+            var map = main.GameCache.MapDict.Values.First(m => m.DuegonList.Count > 0);
+            DuegonBase duegon = null;
+            Ui(() =>
+            {
+                Control<ListBox>("lbMap").SelectedItem = map;
+                duegon = (DuegonBase)Control<ComboBox>("cbDuegon").SelectedItem;
+                Control<ComboBox>("cbDuegonSkill1").SelectedIndex = 0;
+                Control<ComboBox>("cbDuegonChar2").SelectedIndex = 0;
+            });
+            Click("btnSaveDuegonConfig");
+            Assert.Equal("保存成功", WaitMessage());
+            var party = main.GameCache.DuegonConfigDict[c.Id][duegon.Id];
+            Assert.Equal(2, party.Count);
+            Assert.Contains(c.Id, party.Keys);
+
+            Click("btnDeleteDuegonConfig");
+            Assert.Equal("删除成功", WaitMessage());
+            Assert.Empty(main.GameCache.DuegonConfigDict[c.Id][duegon.Id]);
+        }
+
+        [Fact]
+        public void EquipmentIsSearchedShownLockedUnlockedWornSoldAndGiven()
+        {
+            var c = Select(1003);
+            Ui(() =>
+            {
+                var type = Control<ComboBox>("cbEquipType");
+                type.SelectedItem = type.Items.Cast<EnumItem>().Single(i => i.Value == (int)EquipmentTypeEnum.Weapon);
+                Control<Button>("btnSearch").PerformClick();
+                var rows = Control<ListView>("lvEquipment").Items.Cast<ListViewItem>().ToList();
+                Assert.Contains(rows, r => (int)r.Tag == 5103);
+                Assert.All(rows, r => Assert.Equal(EquipmentTypeEnum.Weapon, c.EquipmentDict[(int)r.Tag].TypeId));
+                Row(5103).Selected = true;
+            });
+            WaitUi(() => Control<RichTextBox>("txtEquipmentDetail").Text.Contains("宗师的秘银巨剑"));
+
+            Check(5103);
+            Click("btnEquipLock");
+            WaitUi(() => !main.IsProcessing);
+            Assert.Equal(EquipmentStatusEnum.IsLocked, c.EquipmentDict[5103].Status);
+            Check(5103);
+            Click("btnEquipUnLock");
+            WaitUi(() => !main.IsProcessing);
+            Assert.Equal(EquipmentStatusEnum.Enabled, c.EquipmentDict[5103].Status);
+
+            Check(5103);
+            Click("btnEquipOn");
+            Assert.Equal(EquipmentStatusEnum.IsUsing, c.EquipmentDict[5103].Status);
+            Assert.Equal(EquipmentStatusEnum.Enabled, c.EquipmentDict[5101].Status);
+            Check(5101);
+            Click("btnEquipOn");
+            Assert.Equal(EquipmentStatusEnum.IsUsing, c.EquipmentDict[5101].Status);
+
+            Check(5104);
+            Click("btnEquipSell");
+            Ui(() => Assert.Null(Row(5104)));
+
+            // 送给自己被拒绝，送给别的角色成功
+            Check(5106);
+            Ui(() => Control<TextBox>("txtEquipGiveTo").Text = "烈阳");
+            Click("btnEquipGiveTo");
+            Assert.Equal("送给自己没有意义啊", WaitMessage());
+            Ui(() => Control<TextBox>("txtEquipGiveTo").Text = "夜影");
+            Click("btnEquipGiveTo");
+            WaitUi(() => !main.IsProcessing);
+            Assert.False(c.EquipmentDict.ContainsKey(5106));
+            var now = GameLogic.GetEquipments(c);
+            Assert.False(now.ContainsKey(5104) || now.ContainsKey(5106));
+            Assert.True(GameLogic.GetEquipments(main.GameCache.CharacterDict[1002]).ContainsKey(5106));
+        }
+
+        [Fact]
+        public void ReloadAndAutoSellEquipment()
+        {
+            var c = Select(1001);
+            Click("brnReloadEquipment");
+            WaitUi(() => !main.IsProcessing && !Control<ProgressBar>("progressBar").Visible);
+            Click("btnAutoSellEquipment");
+            Assert.Equal("请先配置启用装备底材查询", WaitMessage());
+
+            SettingsHelper.enableBaseEquipFilter = true;
+            try
+            {
+                Click("btnAutoSellEquipment");
+                WaitUi(() => !main.IsProcessing, 300);
+            }
+            finally
+            {
+                SettingsHelper.enableBaseEquipFilter = false;
+            }
+            var now = GameLogic.GetEquipments(c);
+            Assert.False(now.ContainsKey(5304));
+            Assert.True(now.ContainsKey(5301));
+            Ui(() => Assert.Null(Row(5304)));
+        }
+
+        [Fact]
+        public void AlliesAreReloaded()
+        {
+            var c = Select(1003);
+            c.DuegonCharList.Clear();
+            Click("btnUpdateAlianceChars");
+            WaitUi(() => !main.IsProcessing);
+            Assert.Contains(c.DuegonCharList, d => d.IsSelf);
+            Assert.Contains(c.DuegonCharList, d => d.Name == "星语");
+        }
+
+        [Fact]
+        public void BattleLogsAreReloadedAndADetailFillsTheTable()
+        {
+            var c = Select(1003);
+            c.BattleLogDict.Clear();
+            Click("btnUpdateBattleLog");
+            WaitUi(() => !main.IsProcessing);
+            Ui(() =>
+            {
+                var type = Control<ComboBox>("cbBattleLogType");
+                type.SelectedItem = type.Items.Cast<EnumItem>().Single(i => i.Value == (int)BattleLogTypeEnum.PVP);
+            });
+            var info = c.BattleLogDict[BattleLogTypeEnum.PVP][0];
+            WaitUi(() => info.IsLoaded && new[] { info.Char1, info.Char2 }.Contains(Control<Label>("lblBattleChar1").Text));
+            Ui(() => Assert.True(Control<RichTextBox>("txtBattleLogContent").Text.Length > 0));
+        }
+
+        [Fact]
+        public void ReversalCardSacrificeUpdatesThePanel()
+        {
+            var c = Select(1003);
+            int today = c.ReversalCard.TodaySacrificeCount;
+            Ui(() => Control<NumericUpDown>("txtBrokenCardSacrifice").Value = 1);
+            Click("btnBlessings");
+            Click("btnSacrifice");
+            Assert.Contains("逆卡", WaitMessage());
+            WaitUi(() => !main.IsProcessing);
+            Assert.Equal(today + 1, c.ReversalCard.TodaySacrificeCount);
+            Ui(() => Assert.Equal((today + 1).ToString(), Control<Label>("lblSacrificeCount").Text));
+        }
+
+        [Fact]
+        public void BusyJobsRefuseAnotherJob()
+        {
+            var c = Select(1003);
+            c.VipLevel = 2;
+            Ui(main.UpdateFightStopButton);
+            main.IsProcessing = true;
+            try
+            {
+                Click("btnUpdateAlianceChars");
+                Assert.Equal("正在处理其它事务，请稍候", WaitMessage());
+                Click("btnCard_SS");
+                Assert.Equal("正在处理其它事务，请稍候", WaitMessage());
+                Assert.True(main.IsProcessing);
+            }
+            finally
+            {
+                main.IsProcessing = false;
+                c.VipLevel = 0;
+                Ui(main.UpdateFightStopButton);
+            }
+        }
+    }
+}
