@@ -30,10 +30,8 @@ namespace IdleAdventureTests
     {
         readonly GameCache cache;
 
-        public LogicTests(LogicFixture fixture, Xunit.Abstractions.ITestOutputHelper output)
+        public LogicTests(LogicFixture fixture)
         {
-            var t = (Xunit.Abstractions.ITest)output.GetType().GetField("test", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(output);
-            File.AppendAllText("/tmp/trace.log", DateTime.Now + " " + t.DisplayName + "\n");
             cache = fixture.Cache;
             UseServer(18090);
             TakeMessages();
@@ -102,7 +100,8 @@ namespace IdleAdventureTests
             long exp = c.Exp, gold = c.Gold;
             var logs = new List<string>();
             c.OnLogChanged += (ch, log) => logs.Add(log);
-            c.Fight();
+            // 与程序一样从界面线程开始挂机（挂机的后台任务不会结束）
+            Ui(c.Fight);
             Wait(() => c.FightCount >= 1);
             c.StopFight();
             Thread.Sleep(3000);
@@ -277,6 +276,7 @@ namespace IdleAdventureTests
         {
             var c = Char(1003);
             var r = c.ReversalCard;
+            GameLogic.GetReversalCardInfo(c);
             int today = r.TodaySacrificeCount, broken = r.CurrentBrokenCardCount, count = r.CurrentCardCount;
             r.BrokenCardSacrificeCount = 2;
             var message = (string)Completed(done => CardHelper.GetReversalCard(c, done));
@@ -299,7 +299,7 @@ namespace IdleAdventureTests
             Assert.Same(info, loaded);
             Assert.True(info.IsLoaded);
             Assert.StartsWith(@"{\rtf", info.LogContent);
-            var rows = info.DetailDict.Values.Where(d => d.CharacterId > 8).ToList();
+            var rows = info.DetailDict.Where(kv => kv.Key > 8).Select(kv => kv.Value).ToList();
             Assert.Equal(2, rows.Count);
             Assert.All(rows, d => Assert.True(d.DirectDamage > 0 && d.AttackCount > 0 && d.CharacterName != ""));
         }

@@ -90,9 +90,23 @@ namespace IdleAdventureTests
             });
         }
 
+        /// <summary>Shows the button's tab, as a user would, and clicks it (on the UI thread).</summary>
+        void Press(string button)
+        {
+            var b = Control<Button>(button);
+            for (Control p = b.Parent; p != null; p = p.Parent)
+            {
+                if (p is TabPage)
+                {
+                    Control<TabControl>("tc").SelectedTab = (TabPage)p;
+                }
+            }
+            b.PerformClick();
+        }
+
         void Click(string button)
         {
-            Ui(() => Control<Button>(button).PerformClick());
+            Ui(() => Press(button));
         }
 
         ListViewItem Row(int equipId)
@@ -142,10 +156,12 @@ namespace IdleAdventureTests
             WaitUi(() => Control<RichTextBox>("txtBattleLog").Text.Length > 0 && c.FightCount > 0 && Control<Label>("lblFightCount").Text != "0/0/0");
             Ui(() =>
             {
-                Control<Button>("btnRefresh").PerformClick();
+                Press("btnRefresh");
                 Assert.Equal("0", Control<Label>("lblTotalFightExp").Text);
                 Assert.StartsWith("0/", Control<Label>("lblFightCount").Text);
             });
+            // 其余的测试不再挂机，免得与挂机请求争用每个角色的请求间隔
+            UiFixture.StopFights(main);
         }
 
         [Fact]
@@ -157,7 +173,7 @@ namespace IdleAdventureTests
             {
                 Control<ListBox>("lbMap").SelectedItem = map;
                 Control<CheckBox>("cbInnerWorld").Checked = false;
-                Control<Button>("btnChangeMap").PerformClick();
+                Press("btnChangeMap");
                 Assert.Same(map, c.Map);
                 Assert.Equal("寒冰海岸", Control<Label>("lblMap").Text);
                 Assert.Equal(0, Control<TabControl>("tc").SelectedIndex);
@@ -169,7 +185,7 @@ namespace IdleAdventureTests
             {
                 Control<ListBox>("lbMap").SelectedItem = map;
                 Control<CheckBox>("cbInnerWorld").Checked = true;
-                Control<Button>("btnChangeMap").PerformClick();
+                Press("btnChangeMap");
             });
             Assert.Same(before, low.Map);
             Assert.Contains("等级太低，不能进入里世界", File.ReadAllText(Path.Combine(Dir, DateTime.Now.ToString("yyyy-MM-dd") + ".txt")));
@@ -185,8 +201,8 @@ namespace IdleAdventureTests
             {
                 Control<ListBox>("lbMap").SelectedItem = map;
                 duegon = (DuegonBase)Control<ComboBox>("cbDuegon").SelectedItem;
-                Control<ComboBox>("cbDuegonSkill1").SelectedIndex = 0;
-                Control<ComboBox>("cbDuegonChar2").SelectedIndex = 0;
+                // 每个位置默认是角色自己，第二个位置换成一个队友
+                Control<ComboBox>("cbDuegonChar2").SelectedIndex = 1;
             });
             Click("btnSaveDuegonConfig");
             Assert.Equal("保存成功", WaitMessage());
@@ -207,13 +223,14 @@ namespace IdleAdventureTests
             {
                 var type = Control<ComboBox>("cbEquipType");
                 type.SelectedItem = type.Items.Cast<EnumItem>().Single(i => i.Value == (int)EquipmentTypeEnum.Weapon);
-                Control<Button>("btnSearch").PerformClick();
+                Press("btnSearch");
                 var rows = Control<ListView>("lvEquipment").Items.Cast<ListViewItem>().ToList();
                 Assert.Contains(rows, r => (int)r.Tag == 5103);
                 Assert.All(rows, r => Assert.Equal(EquipmentTypeEnum.Weapon, c.EquipmentDict[(int)r.Tag].TypeId));
                 Row(5103).Selected = true;
             });
-            WaitUi(() => Control<RichTextBox>("txtEquipmentDetail").Text.Contains("宗师的秘银巨剑"));
+            // Mono 的 RichTextBox 只读 ASCII 的 RTF，看数值
+            WaitUi(() => Control<RichTextBox>("txtEquipmentDetail").Text.Contains("Lv100") && Control<RichTextBox>("txtEquipmentDetail").Text.Contains("290"));
 
             Check(5103);
             Click("btnEquipLock");
@@ -234,6 +251,7 @@ namespace IdleAdventureTests
 
             Check(5104);
             Click("btnEquipSell");
+            Assert.Equal("是否全部出售选中的装备？", WaitMessage());
             Ui(() => Assert.Null(Row(5104)));
 
             // 送给自己被拒绝，送给别的角色成功
@@ -243,6 +261,7 @@ namespace IdleAdventureTests
             Assert.Equal("送给自己没有意义啊", WaitMessage());
             Ui(() => Control<TextBox>("txtEquipGiveTo").Text = "夜影");
             Click("btnEquipGiveTo");
+            Assert.Equal("是否将选中的装备送人？", WaitMessage());
             WaitUi(() => !main.IsProcessing);
             Assert.False(c.EquipmentDict.ContainsKey(5106));
             var now = GameLogic.GetEquipments(c);
