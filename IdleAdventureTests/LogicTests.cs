@@ -329,7 +329,7 @@ namespace IdleAdventureTests
             try
             {
                 Assert.True(EquipmentPrefixHelper.IsEquipmentBase(c, equip));
-                Assert.Equal(1, EquipmentPrefixHelper.LoadConfig().Count);
+                Assert.Single(EquipmentPrefixHelper.LoadConfig());
                 equip.Prefix = EquipmentPrefixHelper.ConvertToPrefixString("宗师的钢剑");
                 Assert.False(EquipmentPrefixHelper.IsEquipmentBase(c, equip));
             }

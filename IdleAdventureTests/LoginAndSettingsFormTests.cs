@@ -163,7 +163,7 @@ namespace IdleAdventureTests
                 Assert.Single(EquipmentPrefixHelper.LoadConfig().Values, list => list.Count == 2);
                 Ui(() =>
                 {
-                    Assert.Equal(1, Get<ListBox>(form, "lbEquipBase").Items.Count);
+                    Assert.Single(Get<ListBox>(form, "lbEquipBase").Items);
                     Get<Button>(form, "btnDelete").PerformClick();
                 });
                 Assert.Empty(EquipmentPrefixHelper.LoadConfig());

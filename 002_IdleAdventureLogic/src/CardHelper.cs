@@ -88,11 +88,11 @@ namespace IdleAdventure.Logic
                 bw.ProgressChanged += onProcessChanged.Invoke;
                 bw.RunWorkerCompleted += onCompleted.Invoke;
 
-                bw.RunWorkerAsync(c);
-
-                // The worker loops while this flag is true; clearing it from elsewhere stops the
-                // loop after the current pass.
+                // The worker loops while this flag is true, so it is set before the worker starts;
+                // clearing it from elsewhere stops the loop after the current pass.
                 c.IsPKFighting = true;
+
+                bw.RunWorkerAsync(c);
             }
         }
 

@@ -349,7 +349,7 @@ namespace IdleAdventure.Logic
         /// <summary>
         /// Starts a run only when the character is not already fighting, and throws
         /// MessageException otherwise. Both handlers must be non-null. IsPKFighting is set just
-        /// after the worker is started.
+        /// before the worker is started.
         /// </summary>
         public static void PK(Character c, PKCondition cd, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
         {
@@ -371,9 +371,9 @@ namespace IdleAdventure.Logic
 
                 worker.RunWorkerCompleted += onCompleted.Invoke;
 
-                worker.RunWorkerAsync(cd);
-
+                // Set before the worker starts, since its loops run only while the flag is set.
                 c.IsPKFighting = true;
+                worker.RunWorkerAsync(cd);
                 return;
             }
             throw new MessageException(string.Format("{0}已在PK中", c.Name));
