@@ -86,7 +86,7 @@ namespace IdleAdventureTests
             var service = Load(true, Account("sun@example.com", "sun456"));
             var c = service.CharacterDict[1003];
             Assert.Equal(105, c.Level);
-            Assert.Equal(2, c.ReversalCard.CurrentCardCount);
+            Assert.Equal(Char(1003).ReversalCard.CurrentCardCount, c.ReversalCard.CurrentCardCount);
             Assert.NotEmpty(c.DuegonCharList);
             Assert.Empty(c.EquipmentDict);
             Assert.Empty(c.SmallCards);

@@ -337,6 +337,13 @@ namespace IdleAdventureTests
         }
 
         [Fact]
+        public void AboutNamesTheProgramAndItsVersion()
+        {
+            Click("btnUpdateLog");
+            Assert.Matches(@"^idle Adventure 客户端 \d+\.\d+", WaitMessage());
+        }
+
+        [Fact]
         public void BusyJobsRefuseAnotherJob()
         {
             var c = Select(1003);
