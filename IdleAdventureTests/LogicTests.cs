@@ -100,8 +100,10 @@ namespace IdleAdventureTests
             long exp = c.Exp, gold = c.Gold;
             var logs = new List<string>();
             c.OnLogChanged += (ch, log) => logs.Add(log);
-            // 与程序一样从界面线程开始挂机（挂机的后台任务不会结束）
-            Ui(c.Fight);
+            // 挂机的后台任务不会结束：在没有同步上下文的线程上开始，测试框架不必等它
+            var start = new Thread(c.Fight);
+            start.Start();
+            start.Join();
             Wait(() => c.FightCount >= 1);
             c.StopFight();
             Thread.Sleep(3000);
