@@ -98,8 +98,8 @@ namespace IdleAdventureTests
         {
             var c = Char(1003);
             long exp = c.Exp, gold = c.Gold;
-            var logs = new List<string>();
-            c.OnLogChanged += (ch, log) => logs.Add(log);
+            var logs = new System.Collections.Concurrent.ConcurrentQueue<string>();
+            c.OnLogChanged += (ch, log) => logs.Enqueue(log);
             // 挂机的后台任务不会结束：在没有同步上下文的线程上开始，测试框架不必等它
             var start = new Thread(c.Fight);
             start.Start();
