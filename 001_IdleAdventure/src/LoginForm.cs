@@ -127,13 +127,7 @@ namespace IdleAdventure
         {
             try
             {
-                if (report == null)
-                {
-                    return;
-                }
-                // The cache does not clamp the percent, and ProgressBar throws outside its range.
-                int value = Math.Max(this.progressBar.Minimum, Math.Min(this.progressBar.Maximum, report.Percent));
-                this.progressBar.Value = value;
+                this.progressBar.Value = report.Percent;
                 this.lblStatus.Text = report.Operation;
             }
             catch (Exception ex)

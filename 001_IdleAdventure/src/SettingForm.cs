@@ -32,28 +32,16 @@ namespace IdleAdventure
                 this.cbLoadBattleLogs.Checked = SettingsHelper.loadBattleLogs;
                 this.cbExtremeFight.Checked = SettingsHelper.extremeFight;
 
-                SetNumber(this.numRefreshEquipNum, SettingsHelper.refreshEquipNum);
-                SetNumber(this.numSkipDuegonFailedTimes, SettingsHelper.skipDuegonFailedTimes);
-                SetNumber(this.numAutoDuegonFightTime, SettingsHelper.autoDuegonFightTime);
-                SetNumber(this.numAutoReversalCardTime, SettingsHelper.autoReversalCardTime);
-                SetNumber(this.numFightRoundInterval, SettingsHelper.fightRoundInterval);
+                this.numRefreshEquipNum.Value = SettingsHelper.refreshEquipNum;
+                this.numSkipDuegonFailedTimes.Value = SettingsHelper.skipDuegonFailedTimes;
+                this.numAutoDuegonFightTime.Value = SettingsHelper.autoDuegonFightTime;
+                this.numAutoReversalCardTime.Value = SettingsHelper.autoReversalCardTime;
+                this.numFightRoundInterval.Value = SettingsHelper.fightRoundInterval;
             }
             catch (Exception ex)
             {
                 Common.LogError(ex);
             }
-        }
-
-        /// <summary>
-        /// NumericUpDown throws for a value outside its range, so a stored value out of range is
-        /// shown at the nearest bound.
-        /// </summary>
-        private static void SetNumber(NumericUpDown num, int value)
-        {
-            decimal v = value;
-            if (v < num.Minimum) v = num.Minimum;
-            if (v > num.Maximum) v = num.Maximum;
-            num.Value = v;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
