@@ -6,6 +6,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using IdleAdventure;
 using IdleAdventure.Logic;
@@ -364,6 +365,65 @@ namespace IdleAdventureTests
                 c.VipLevel = 0;
                 Ui(main.UpdateFightStopButton);
             }
+        }
+
+        [Fact]
+        public void DuelCardRunEndsOnceTheCardHasCome()
+        {
+            var c = Select(1003);
+            c.VipLevel = 2;
+            try
+            {
+                Ui(main.UpdateFightStopButton);
+                Click("btnCard_ZY");
+                Wait(() => !c.IsPKFighting, 300);
+                WaitUi(() => !main.IsProcessing);
+                Assert.Equal(CardStateEnum.AlreadyHave, GameLogic.CheckCard(c, 11));
+                Assert.Contains("成功获得", c.PKResult.CurrentPKLog);
+                Click("btnCard_ZY");
+                Assert.Equal("已拥有此卡牌", WaitMessage());
+            }
+            finally
+            {
+                c.VipLevel = 0;
+                Ui(main.UpdateFightStopButton);
+            }
+        }
+
+        [Fact]
+        public void LootOfTheRunningFightsQueuesTheAutomaticSale()
+        {
+            var c = main.GameCache.CharacterDict[1002];
+            bool refresh = SettingsHelper.autoRefreshEquip, sell = SettingsHelper.autoSellEquipment;
+            int num = SettingsHelper.refreshEquipNum;
+            try
+            {
+                Ui(() =>
+                {
+                    foreach (var ch in main.GameCache.CharacterDict.Values)
+                    {
+                        ch.FightEquipmentList.Clear();
+                    }
+                    SettingsHelper.autoRefreshEquip = true;
+                    SettingsHelper.autoSellEquipment = true;
+                    SettingsHelper.refreshEquipNum = 1;
+                    // 前面的测试停止了挂机：像窗口打开时那样重新开始
+                    typeof(MainForm).GetMethod("btnStartAll_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
+                });
+                Wait(() => TakeMessages().Any(m => m.Contains("夜影：跳过")), 300);
+            }
+            finally
+            {
+                SettingsHelper.autoRefreshEquip = refresh;
+                SettingsHelper.autoSellEquipment = sell;
+                SettingsHelper.refreshEquipNum = num;
+                UiFixture.StopFights(main);
+            }
+            // 空闲的白装卖掉，穿着的和锁定的留下
+            var now = GameLogic.GetEquipments(c);
+            Assert.False(now.ContainsKey(5205));
+            Assert.True(now.ContainsKey(5201) && now.ContainsKey(5203));
+            Wait(() => main.TaskHelper._taskQueue.Count == 0 && !main.IsProcessing);
         }
     }
 }

@@ -89,7 +89,7 @@ namespace IdleAdventure.Stubs
         public List<SmallCardInfo> SmallCards = new List<SmallCardInfo>();
 
         // 以下只在内存中
-        [JsonIgnore] public int MapChanges;
+        [JsonIgnore] public int MapChanges, Duels;
         [JsonIgnore] public Dictionary<int, int> DungeonTries = new Dictionary<int, int>();
         [JsonIgnore] public JArray LastFight;
     }

@@ -2,7 +2,9 @@
  * A stand-in for the game's web server, not the real game. It answers only the pages the client's
  * GameLogic calls, on http://127.0.0.1:{port}/, from game state loaded from a JSON data file and kept
  * in memory. Every reply is JSON; an error is {"error": text}, and a request without a valid session
- * gets HTTP 403. Every character is VIP 0. One lock guards all state.
+ * gets HTTP 403. Every character is VIP 0. Every tenth map change gives a character card 10, every
+ * fifth duel the duel cards (5, 11, 13, 14, 15) it doesn't hold, unidentified. One lock guards all
+ * state.
  */
 using System;
 using System.Collections.Generic;
@@ -37,6 +39,7 @@ namespace IdleAdventure.Stubs
         const int DungeonTriesPerDay = 2;
         const int SmallCardThreshold = 10;
         static readonly int[] CardIds = { 5, 10, 11, 12, 13, 14, 15 };
+        static readonly int[] DuelCardIds = { 5, 11, 13, 14, 15 };
 
         readonly GameData data;
         readonly object sync = new object();
@@ -616,6 +619,15 @@ namespace IdleAdventure.Stubs
             }
             c.Rate += change;
             op.Rate -= change;
+            c.Duels++;
+            // 每PK5场，角色没有的PK卡牌各得到一张（未鉴定）
+            foreach (int cardId in DuelCardIds)
+            {
+                if (c.Duels % 5 == 0 && CardState(c, cardId) == 2)
+                {
+                    c.Cards[cardId] = 1;
+                }
+            }
             fight.Add(new JObject { { "rt_c", change }, { "drw", winner == null ? "平局" : "" } });
             return fight;
         }
