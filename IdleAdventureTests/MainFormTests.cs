@@ -410,15 +410,24 @@ namespace IdleAdventureTests
                     // 前面的测试停止了挂机：像窗口打开时那样重新开始
                     typeof(MainForm).GetMethod("btnStartAll_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, EventArgs.Empty });
                 });
-                Wait(() => TakeMessages().Any(m => m.Contains("夜影：跳过")), 300);
+                // 出售任务一进队列（或已开始）就关掉自动整理，只卖这一次
+                WaitUi(() =>
+                {
+                    SettingsHelper.autoRefreshEquip = main.TaskHelper._taskQueue.Count == 0 && !main.IsProcessing;
+                    return !SettingsHelper.autoRefreshEquip;
+                }, 300);
             }
             finally
             {
-                SettingsHelper.autoRefreshEquip = refresh;
-                SettingsHelper.autoSellEquipment = sell;
-                SettingsHelper.refreshEquipNum = num;
+                Ui(() =>
+                {
+                    SettingsHelper.autoRefreshEquip = refresh;
+                    SettingsHelper.autoSellEquipment = sell;
+                    SettingsHelper.refreshEquipNum = num;
+                });
                 UiFixture.StopFights(main);
             }
+            Wait(() => TakeMessages().Any(m => m.Contains("夜影：跳过")), 300);
             // 空闲的白装卖掉，穿着的和锁定的留下
             var now = GameLogic.GetEquipments(c);
             Assert.False(now.ContainsKey(5205));
