@@ -376,8 +376,7 @@ namespace IdleAdventureTests
             {
                 Ui(main.UpdateFightStopButton);
                 Click("btnCard_ZY");
-                Wait(() => !c.IsPKFighting, 300);
-                WaitUi(() => !main.IsProcessing);
+                WaitUi(() => !main.IsProcessing, 300);
                 Assert.Equal(CardStateEnum.AlreadyHave, GameLogic.CheckCard(c, 11));
                 Assert.Contains("成功获得", c.PKResult.CurrentPKLog);
                 Click("btnCard_ZY");
