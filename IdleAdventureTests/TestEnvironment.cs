@@ -60,6 +60,10 @@ namespace IdleAdventureTests
 
         static void Start()
         {
+            // The windows' endless workers each hold a pool thread, and the stand-ins answer on pool
+            // threads in this same process; Mono adds pool threads slowly on two cores, and a
+            // request its listener can't read within 15 seconds is reset.
+            ThreadPool.SetMinThreads(64, 64);
             // The testhost runs the tests in its own folder; the program keeps its files beside itself.
             var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain);
             setup.ApplicationBase = Dir + Path.DirectorySeparatorChar;
