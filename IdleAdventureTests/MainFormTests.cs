@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using IdleAdventure;
 using IdleAdventure.Logic;
@@ -153,16 +154,28 @@ namespace IdleAdventureTests
         public void FightsShowInTheLiveLogAndStatisticsUntilTheyAreReset()
         {
             var c = Select(1003);
-            Assert.True(c.IsFighting);
-            WaitUi(() => Control<RichTextBox>("txtBattleLog").Text.Length > 0 && c.FightCount > 0 && Control<Label>("lblFightCount").Text != "0/0/0");
+            try
+            {
+                Assert.True(c.IsFighting);
+                WaitUi(() => Control<RichTextBox>("txtBattleLog").Text.Length > 0 && c.FightCount > 0 && Control<Label>("lblFightCount").Text != "0/0/0");
+            }
+            finally
+            {
+                // 其余的测试不再挂机，免得与挂机请求争用每个角色的请求间隔
+                UiFixture.StopFights(main);
+            }
+            // 停止前已发出的那一场（至多一场）打完，才重新统计
+            int landed = c.FightCount;
+            for (var end = DateTime.Now.AddSeconds(5); c.FightCount == landed && DateTime.Now < end;)
+            {
+                Thread.Sleep(100);
+            }
             Ui(() =>
             {
                 Press("btnRefresh");
                 Assert.Equal("0", Control<Label>("lblTotalFightExp").Text);
-                Assert.StartsWith("0/", Control<Label>("lblFightCount").Text);
+                Assert.Equal("0/0/0", Control<Label>("lblFightCount").Text);
             });
-            // 其余的测试不再挂机，免得与挂机请求争用每个角色的请求间隔
-            UiFixture.StopFights(main);
         }
 
         [Fact]
