@@ -9,6 +9,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using IdleAdventure.Logic;
+using Newtonsoft.Json.Linq;
 using Xunit;
 using static IdleAdventureTests.TestEnvironment;
 
@@ -259,6 +260,45 @@ namespace IdleAdventureTests
             Assert.Equal(rate + r.TotalRateChange, c.PvpRate);
             Assert.Contains("PK结束", r.CurrentPKLog);
             Assert.False(c.IsPKFighting);
+
+            // 只有一页对手的地图（深渊魔域）：这一页读三次，每次都和找到的白夜打一场
+            int total = r.TotalCount;
+            var one = new PKCondition { Character = c, MinLevel = 88, MaxLevel = 88, MinRate = 0, MaxRate = 9999, Jobs = new List<string> { "占星术士" } };
+            Completed(done => PKHelper.PK(c, one, NoProgress, done));
+            Assert.Equal(total + 3, c.PKResult.TotalCount);
+        }
+
+        [Fact]
+        public void LingeringEffectsAreCreditedOnce()
+        {
+            // 甲两次对乙施放灼烧；第3回合甲的两条持续效果中一条是召唤物伤害，第4回合乙身上的灼烧发作
+            var turns = JArray.Parse(@"[
+                { 'turns': 1, 'tun': 4, 'cid': 1, 'fid': 2, 'cnm': '甲', 'MC': '', 'hp': 2000, 'mhp': 2000, 'all_chara': [ { 'cid': 1, 'hp': 2000 }, { 'cid': 2, 'hp': 2000 } ],
+                  'att_combat': { 'atn': '甲', 'ats': '灼烧', 'atc': 1, 'dfn': '乙', 'cc': 0, 'dc': 0, 'd': 100, 'save': false } },
+                { 'turns': 2, 'cid': 2, 'fid': 1, 'cnm': '乙', 'MC': '1', 'hp': 1900, 'mhp': 2000,
+                  'att_combat': { 'atn': '乙', 'ats': '普通攻击', 'atc': 1, 'dfn': '甲', 'cc': 0, 'dc': 0, 'd': 50, 'save': false } },
+                { 'turns': 3, 'cid': 1, 'fid': 2, 'cnm': '甲', 'MC': '', 'hp': 1950, 'mhp': 2000,
+                  'att_combat': { 'atn': '甲', 'ats': '灼烧', 'atc': 1, 'dfn': '乙', 'cc': 0, 'dc': 0, 'd': 100, 'save': false },
+                  'att_round': [ { 'skn': '召唤', 'dyd': 30, 'rds': 2 }, { 'skn': '护盾', 'drd': 10, 'rds': 2 } ] },
+                { 'turns': 4, 'cid': 2, 'fid': 1, 'cnm': '乙', 'MC': '1', 'hp': 1800, 'mhp': 2000,
+                  'att_combat': { 'atn': '乙', 'ats': '普通攻击', 'atc': 1, 'dfn': '甲', 'cc': 0, 'dc': 0, 'd': 50, 'save': false },
+                  'att_status': [ { 'skn': '灼烧', 'ctdg': 1, 'rds': 1 } ] },
+                { 'cnm': '甲', 'die': [] } ]");
+
+            // 战斗记录统计：两次灼烧100，召唤物30算一次，灼烧发作（2000的0.5%）只记给最近一次施放
+            var info = new BattleLogInfo();
+            FightLogCharacterStatisticsHelper.Analyze(info, turns);
+            Assert.Equal(100 + 100 + 30 + 10, info.DetailDict[1].DirectDamage);
+
+            // 挂机的技能输出统计：召唤物伤害也只算一次
+            var c = new Character(cache) { Id = 1, Name = "甲" };
+            var log = new FightLogHelper();
+            foreach (JObject turn in turns.Take(4))
+            {
+                log.GetAllFightLog(new RTFDocument(), turn, c);
+            }
+            Assert.Equal("召唤(轮)", c.SkillStatistcs.GetSkillDamage(1).SkillName);
+            Assert.Equal(30, c.SkillStatistcs.GetSkillDamage(1).TotalDamage);
         }
 
         [Fact]

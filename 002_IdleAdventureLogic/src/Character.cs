@@ -518,18 +518,21 @@ namespace IdleAdventure.Logic
                             this.FightEquip += 1;
                         }
                     }
-                    c.FightExp += exp;
-                    c.Exp += exp;
-                    c.FightGold += gold;
-                    c.Gold += gold;
-                    c.FightCount += 1;
-                    if (result == 1)
+                    lock (_lockObj)
                     {
-                        c.WinCount += 1;
-                    }
-                    else if (result == 2)
-                    {
-                        c.DrawCount += 1;
+                        c.FightExp += exp;
+                        c.Exp += exp;
+                        c.FightGold += gold;
+                        c.Gold += gold;
+                        c.FightCount += 1;
+                        if (result == 1)
+                        {
+                            c.WinCount += 1;
+                        }
+                        else if (result == 2)
+                        {
+                            c.DrawCount += 1;
+                        }
                     }
                     //自动检查合成
                     c.AutoCheckSmallCard();

@@ -125,7 +125,7 @@ namespace IdleAdventure.Logic
                 }
                 else
                 {
-                    sb.Append("%" + Convert.ToString(byStr[i], 16));
+                    sb.Append("%" + byStr[i].ToString("x2"));
                 }
             }
             return (sb.ToString());

@@ -628,7 +628,6 @@ namespace IdleAdventure.Logic
                         }
                         if (e1.Mc == EquipmentMcEnum.White)
                         {
-                            e1.IsDeleted = true;
                             sellEquipList.Add(e1.Id);
                             result[c.Name].SellCount++;
                         }
@@ -643,7 +642,6 @@ namespace IdleAdventure.Logic
                             else
                             {
                                 sellEquipList.Add(e1.Id);
-                                e1.IsDeleted = true;
                                 result[c.Name].SellCount++;
                             }
                         }
@@ -651,6 +649,11 @@ namespace IdleAdventure.Logic
                     if (sellEquipList.Count > 0)
                     {
                         SellEquipments(c, sellEquipList);
+                        // 出售成功后才标记删除
+                        foreach (int id in sellEquipList)
+                        {
+                            c.EquipmentDict[id].IsDeleted = true;
+                        }
                     }
                     if (lockEquipList.Count > 0)
                     {

@@ -508,9 +508,9 @@ namespace IdleAdventure.Logic
                             battleData[cid1].DamageReduce += dt;
                             battleData[cid].DirectDamage += dt;
                         }
-                        // In the enemy branch the healing is credited to the turn's target fid
-                        // rather than the actor. The victim still receives it as HealGet.
-                        battleData[fid].Heal += heal;
+                        // As in the ally branch, the healing is credited to the actor, and the
+                        // victim receives it as HealGet.
+                        battleData[cid].Heal += heal;
                         battleData[cid1].HealGet += heal;
                     }
                 }
@@ -543,21 +543,20 @@ namespace IdleAdventure.Logic
                     battleData[cid].Heal += heal;
                     battleData[cid].HealGet += heal;
 
-                    // A nonzero dyd is multiplied by the number of round entries, once per entry.
-                    // For example, three entries each with dyd 10 add 30 each, 90 in total for
-                    // both the actor and the target.
+                    // A nonzero dyd is added once per entry. For example, three entries each
+                    // with dyd 10 add 30 in total for both the actor and the target.
                     var diot = Convert.ToInt32(round[b]["dyd"]);
                     if (diot != 0)
                     {
                         if (aliance)
                         {
-                            battleData[cid].SelfDamage += diot * ((JArray)round).Count;
+                            battleData[cid].SelfDamage += diot;
                         }
                         else
                         {
-                            battleData[cid].DirectDamage += diot * ((JArray)round).Count;
+                            battleData[cid].DirectDamage += diot;
                         }
-                        battleData[fid].DamageGet += diot * ((JArray)round).Count;
+                        battleData[fid].DamageGet += diot;
                     }
                 }
             }
@@ -578,8 +577,8 @@ namespace IdleAdventure.Logic
                     var continueDmg = Convert.ToDecimal(status[c]["ctdg"]);
                     if (continueDmg > 0)
                     {
-                        // Unlike the other searches there is no break, so every earlier turn that
-                        // used this skill on the acting character is credited.
+                        // As in the other searches, only the latest earlier turn that used this
+                        // skill on the acting character is credited.
                         for (int j = i - 1; j >= 0; j--)
                         {
                             var hitTurn = fl[j];
@@ -588,7 +587,7 @@ namespace IdleAdventure.Logic
                             {
                                 if (IsAliance(Convert.ToInt32(hitTurn["cid"]), cid, battleData))
                                 {
-                                    // Each credited turn gets half a percent of the turn's mhp,
+                                    // The credited turn gets half a percent of the turn's mhp,
                                     // rounded to even. For example, mhp 2000 gives 10, mhp 300
                                     // gives 1.5 which rounds to 2, and mhp 100 gives 0.5 which
                                     // rounds to 0. Only the casters' totals change in this branch.
@@ -600,6 +599,7 @@ namespace IdleAdventure.Logic
                                     battleData[Convert.ToInt32(hitTurn["cid"])].DirectDamage +=
                                         Convert.ToInt32(Math.Round(Convert.ToDecimal(turn["mhp"]) * 0.005m));
                                 }
+                                break;
                             }
                         }
                     }

@@ -615,13 +615,7 @@ namespace IdleAdventure.Logic
                         r_str.AppendLine("伤害，将持续{0}轮", r[i]["rds"]);
                         if (cid == c.Id)
                         {
-                            int dm = Convert.ToInt32(r[i]["dyd"]);
-                            int d = 0;
-                            for (int j = 0; j < r.Count; j++)
-                            {
-                                d += dm;
-                            }
-                            this.UpdateSkillDamageDict(c, string.Format("{0}(轮)", r[i]["skn"]), d);
+                            this.UpdateSkillDamageDict(c, string.Format("{0}(轮)", r[i]["skn"]), Convert.ToInt32(r[i]["dyd"]));
                         }
                     }
                     if (r[i]["rfx"] != null && Convert.ToString(r[i]["rfx"]) != "0")
@@ -904,7 +898,7 @@ namespace IdleAdventure.Logic
                     {
                         s_str.AppendLine("因{0}效果，临时降低生命上限，将持续{1}轮", s[i]["skn"], s[i]["rds"]);
                     }
-                    if (Convert.ToString(s[i]["trl"]) != "0" && Convert.ToString(s[i]["tru"]) == "0")
+                    if (s[i]["trl"] != null && Convert.ToString(s[i]["trl"]) != "0" && Convert.ToString(s[i]["tru"]) == "0")
                     {
                         s_str.AppendLine("因{0}效果，临时降低等级，将持续{1}轮", s[i]["skn"], s[i]["rds"]);
                     }

@@ -715,9 +715,7 @@ namespace IdleAdventure.Logic
                                 }
                             }
 
-                            // This pass scales to 80, not 100. With 50 items the last report is
-                            // 80, and the bar then jumps to 100 at the phase end.
-                            ReportProgress(worker, "加载装备详情", GameCacheLoadProgressEnum.Nothing, progress + (int)Math.Ceiling(80.0 * idx / equipmentTotal), null);
+                            ReportProgress(worker, "加载装备详情", GameCacheLoadProgressEnum.Nothing, progress + (int)Math.Ceiling(100.0 * idx / equipmentTotal), null);
                         }
                     }
 

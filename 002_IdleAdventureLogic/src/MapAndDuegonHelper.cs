@@ -210,9 +210,10 @@ namespace IdleAdventure.Logic
         }
 
         /// <summary>
-        /// Decrypts imported text and replaces each imported character's whole dungeon map.
-        /// Dungeons are not merged one by one, and characters absent from the import keep their
-        /// setups. DuegonConfigDict must already be non-null.
+        /// Decrypts imported text and replaces each imported character's whole dungeon map; a
+        /// dungeon the import lacks gets an empty setup. Dungeons are not merged one by one, and
+        /// characters absent from the import keep their setups. DuegonConfigDict must already be
+        /// non-null.
         /// </summary>
         public static void MergeConfig(GameCache cache, string configStr)
         {
@@ -220,6 +221,13 @@ namespace IdleAdventure.Logic
             var dict = JsonConvert.DeserializeObject<Dictionary<int, Dictionary<int, Dictionary<int, int>>>>(configStr);
             foreach (var itemc in dict)
             {
+                foreach (var vd in AllDuegonList)
+                {
+                    if (!itemc.Value.ContainsKey(vd.Id))
+                    {
+                        itemc.Value[vd.Id] = new Dictionary<int, int>();
+                    }
+                }
                 cache.DuegonConfigDict[itemc.Key] = itemc.Value;
             }
             SaveConfig(cache);
@@ -228,8 +236,8 @@ namespace IdleAdventure.Logic
         /// <summary>
         /// First gives every cached character an empty setup for every dungeon, so lookups by
         /// character and dungeon id find a dictionary. Then, for each character stored in the file,
-        /// it replaces that character's entry wholesale. For such a character, only the dungeon ids
-        /// stored in the file remain as keys.
+        /// it replaces that character's entry wholesale, with an empty setup for each dungeon the
+        /// file lacks.
         /// </summary>
         public static Dictionary<int, Dictionary<int, Dictionary<int, int>>> LoadConfig(GameCache cache)
         {
@@ -259,6 +267,13 @@ namespace IdleAdventure.Logic
                     var dict = JsonConvert.DeserializeObject<Dictionary<int, Dictionary<int, Dictionary<int, int>>>>(configStr);
                     foreach (var itemc in dict)
                     {
+                        foreach (var vd in AllDuegonList)
+                        {
+                            if (!itemc.Value.ContainsKey(vd.Id))
+                            {
+                                itemc.Value[vd.Id] = new Dictionary<int, int>();
+                            }
+                        }
                         result[itemc.Key] = itemc.Value;
                     }
                 }
@@ -440,9 +455,9 @@ namespace IdleAdventure.Logic
         /// <summary>
         /// Calls GameLogic.DuegonFight repeatedly until i reaches 2, the stop flag is set, or the
         /// failure count passes the skip limit. Each returned entry is classified and its drops are
-        /// added to result. notRevivedCount grows on entries marked draw or naming another dungeon.
-        /// It is reset on a win, on a null response and on an entry whose dtm only contains the
-        /// dungeon name.
+        /// added to result. notRevivedCount grows on entries marked draw, without a win or naming
+        /// another dungeon. It is reset on a win, on a null or empty response and on an entry whose
+        /// dtm only contains the dungeon name.
         /// </summary>
         public static void DuegonSingleFight(BackgroundWorker worker, DuegonRequestInfo info, DuegonBase duegon, Dictionary<DuegonCharacter, DuegonSkill> dict, Dictionary<string, Dictionary<string, int>> result)
         {
@@ -462,8 +477,8 @@ namespace IdleAdventure.Logic
                     break;
                 }
                 var jarray = GameLogic.DuegonFight(c, duegon, dict);
-                // A null response counts toward the two completions just as a win does.
-                if (jarray == null)
+                // A null or empty response counts toward the two completions just as a win does.
+                if (jarray == null || jarray.Count == 0)
                 {
                     i++;
                     notRevivedCount = 0;
@@ -479,13 +494,17 @@ namespace IdleAdventure.Logic
                         }
                         else if (jo["dtm"].ToString().ToLower() == duegon.Name.ToLower() )
                         {
-                            // Only a positive rt_c counts as a win; zero or less leaves both
-                            // counters unchanged.
+                            // Only a positive rt_c counts as a win; zero or less counts as a
+                            // failure.
                             var rt = Convert.ToInt32(jo["rt_c"]);
                             if (rt > 0)
                             {
                                 i++;
                                 notRevivedCount = 0;
+                            }
+                            else
+                            {
+                                notRevivedCount++;
                             }
                         }
                         else if (jo["dtm"].ToString().ToLower().Contains(duegon.Name.ToLower()))

@@ -48,7 +48,7 @@ namespace IdleAdventure.Logic
                     int noFoundPageCount = 0;
                     // totalPage stays -1 until the first fetch, so at least one page is always
                     // read; GetCharacterList sets it through its out parameter.
-                    while ((currentPage < totalPage || totalPage == -1) && c.IsPKFighting)
+                    while ((currentPage <= totalPage || totalPage == -1) && c.IsPKFighting)
                     {
                         // GetCharacterList runs once here, since it sets totalPage, but the Where
                         // filter is lazy and runs ValidatePKCharacter again each time pkcList is
