@@ -208,25 +208,34 @@ namespace IdleAdventureTests
         [Fact]
         public void DungeonPartyIsSavedAndDeleted()
         {
-            var c = Select(1003);
-            var map = main.GameCache.MapDict.Values.First(m => m.DuegonList.Count > 0);
+            // 保存的配置里夜影只有一个别的副本的队伍（这个副本出现之前保存的），重新加载队友时读入
+            var other = main.GameCache.CharacterDict[1002];
+            File.WriteAllText(Path.Combine(Dir, "DuegonConfig.cfg"), DESEncryptDecrypt.EncryptDES("{ '1002': { '-9': { '1002': 91 } } }"));
+            Click("btnUpdateAlianceChars");
+            WaitUi(() => !main.IsProcessing);
+
+            // 烈阳在夜影所在的地图上：每个位置默认是不同的队友，不是角色自己
+            Select(1003);
             DuegonBase duegon = null;
             Ui(() =>
             {
-                Control<ListBox>("lbMap").SelectedItem = map;
+                Control<ListBox>("lbMap").SelectedItem = other.Map;
                 duegon = (DuegonBase)Control<ComboBox>("cbDuegon").SelectedItem;
-                // 每个位置默认是角色自己，第二个位置换成一个队友
-                Control<ComboBox>("cbDuegonChar2").SelectedIndex = 1;
+                var slots = new[] { "cbDuegonChar2", "cbDuegonChar3" }.Select(n => (DuegonCharacter)Control<ComboBox>(n).SelectedItem).ToList();
+                Assert.All(slots, d => Assert.False(d.IsSelf));
+                Assert.NotSame(slots[0], slots[1]);
             });
+
+            // 换成夜影：等级范围内只有一个队友，空着的第3个位置也不留技能
+            Select(1002);
             Click("btnSaveDuegonConfig");
             Assert.Equal("保存成功", WaitMessage());
-            var party = main.GameCache.DuegonConfigDict[c.Id][duegon.Id];
-            Assert.Equal(2, party.Count);
-            Assert.Contains(c.Id, party.Keys);
+            var party = main.GameCache.DuegonConfigDict[1002][duegon.Id];
+            Assert.Equal(new[] { 1002, 3002 }, party.Keys.OrderBy(k => k));
 
             Click("btnDeleteDuegonConfig");
             Assert.Equal("删除成功", WaitMessage());
-            Assert.Empty(main.GameCache.DuegonConfigDict[c.Id][duegon.Id]);
+            Assert.Empty(main.GameCache.DuegonConfigDict[1002][duegon.Id]);
         }
 
         [Fact]

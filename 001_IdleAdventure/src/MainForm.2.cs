@@ -384,6 +384,7 @@ namespace IdleAdventure
                 // Modal and owned by this form, so the main form stays blocked until the dialog
                 // closes.
                 setting.ShowDialog(this);
+                setting.Dispose();
             }
             catch (Exception ex)
             {
@@ -477,9 +478,8 @@ namespace IdleAdventure
             foreach (DuegonCharacter dc in this.CurrentCharacter.DuegonCharList)
             {
                 // Keeps characters within ten levels either way, bounds included: a level-50
-                // character lists levels 40 to 60. No check excludes the IsSelf entry, so it can
-                // appear here too.
-                if (dc.Level >= this.CurrentCharacter.Level - 10 &&
+                // character lists levels 40 to 60. The IsSelf entry has slot 1 and is left out.
+                if (!dc.IsSelf && dc.Level >= this.CurrentCharacter.Level - 10 &&
                     dc.Level <= this.CurrentCharacter.Level + 10)
                 {
                     cbDuegonChar.Items.Add(dc);
@@ -489,12 +489,12 @@ namespace IdleAdventure
             // 设置显示规则
             cbDuegonChar.DisplayMember = "DisplayName";
 
-            // 默认选中第一个角色
-            if (cbDuegonChar.Items.Count > 0)
+            // 默认选中不同的角色：第2个位置选第一个，第3个位置选第二个，依此类推
+            if (cbDuegonChar.Items.Count > index - 2)
             {
-                // Choosing index 0 raises SelectedIndexChanged, which the slot handlers below use
+                // Choosing an index raises SelectedIndexChanged, which the slot handlers below use
                 // to rebind that slot's skill box.
-                cbDuegonChar.SelectedIndex = 0;
+                cbDuegonChar.SelectedIndex = index - 2;
             }
         }
         // 独立技能绑定方法（保持复用性）
@@ -519,6 +519,11 @@ namespace IdleAdventure
         // ----------- 主绑定方法 -----------
         private void BindDuegonAlianceChars()
         {
+            // A slot left without a character keeps no skill either.
+            cbDuegonSkill2.Items.Clear();
+            cbDuegonSkill3.Items.Clear();
+            cbDuegonSkill4.Items.Clear();
+
             // 1. 绑定多角色下拉框
             BindDuegonAlianceChars(cbDuegonChar2, 2);
             // Slots 3 and 4 are filled the same way and hidden by the MaxCharCount check when the
@@ -543,11 +548,9 @@ namespace IdleAdventure
                 && GameCache.DuegonConfigDict.ContainsKey(this.CurrentCharacter.Id))
             {
                 Dictionary<int, int> dict = GameCache.DuegonConfigDict[this.CurrentCharacter.Id][duegon.Id];
-                // p counts entries in enumeration order, and that position picks the slot. For
-                // entries {self, A, B}, self is position 1, A goes to slot 2 and B to slot 3; for
-                // {A, self, B}, A is position 1, which no case handles, and B still goes to slot
-                // 3.
-                int p = 0;
+                // p counts the entries other than self in enumeration order, from slot 2. For
+                // entries {self, A, B} or {A, self, B}, A goes to slot 2 and B to slot 3.
+                int p = 1;
                 bool removableKey = false;
                 List<int> removableKeys = new List<int>();
 
@@ -555,7 +558,6 @@ namespace IdleAdventure
                 // from a Dictionary during foreach throws InvalidOperationException.
                 foreach (KeyValuePair<int, int> po in dict)
                 {
-                    p++;
                     if (po.Key == this.CurrentCharacter.Id)
                     {
                         // 主角色技能回显
@@ -571,10 +573,10 @@ namespace IdleAdventure
                             removableKey = true;
                             removableKeys.Add(po.Key);
                         }
-                        // continue skips the switch, but p has already counted this entry as a
-                        // position.
+                        // continue skips the switch, and p does not count this entry.
                         continue;
                     }
+                    p++;
 
                     // 动态处理多角色配置
                     switch (p)
