@@ -455,9 +455,9 @@ namespace IdleAdventure.Logic
         /// <summary>
         /// Calls GameLogic.DuegonFight repeatedly until i reaches 2, the stop flag is set, or the
         /// failure count passes the skip limit. Each returned entry is classified and its drops are
-        /// added to result. notRevivedCount grows on entries marked draw, without a win or naming
-        /// another dungeon. It is reset on a win, on a null or empty response and on an entry whose
-        /// dtm only contains the dungeon name.
+        /// added to result. notRevivedCount grows on entries marked draw, on this dungeon's entries
+        /// without a win and on entries naming another dungeon. It is reset on a win, on a null or
+        /// empty response and on an entry whose dtm only contains the dungeon name.
         /// </summary>
         public static void DuegonSingleFight(BackgroundWorker worker, DuegonRequestInfo info, DuegonBase duegon, Dictionary<DuegonCharacter, DuegonSkill> dict, Dictionary<string, Dictionary<string, int>> result)
         {
