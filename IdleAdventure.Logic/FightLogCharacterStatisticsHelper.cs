@@ -61,14 +61,11 @@ namespace IdleAdventure.Logic
             }
             // The roster comes only from the first log entry. If all_chara there is not an array,
             // the whole analysis is skipped.
-            var allCharaObj = fl[0]["all_chara"];
-            if (allCharaObj is JArray allChara)
+            if (fl[0]["all_chara"] is JArray allChara)
             {
                 foreach (JObject ch in allChara)
                 {
-                    var ob = new BattleLogInfoDetail();
-                    var cid1 = Convert.ToInt32(ch["cid"]);
-                    info.DetailDict[cid1] = ob;
+                    info.DetailDict[Convert.ToInt32(ch["cid"])] = new BattleLogInfoDetail();
                 }
 
                 // Pads the dictionary with keys 0, -1, -2 and so on until it holds eight entries.
@@ -86,7 +83,7 @@ namespace IdleAdventure.Logic
                 var dict = info.DetailDict;
                 int typedCount = 0;
                 // The final entry of fl is never read as a turn, in this pass or the next.
-                for (int i = 0; i < ((JArray)fl).Count - 1; i++)
+                for (int i = 0; i < fl.Count - 1; i++)
                 {
                     var f = fl[i] as JObject;
                     var cid = Convert.ToInt32(f["cid"]);
@@ -108,7 +105,7 @@ namespace IdleAdventure.Logic
                     }
                 }
 
-                for (int i = 0; i < ((JArray)fl).Count - 1; i++)
+                for (int i = 0; i < fl.Count - 1; i++)
                 {
                     var turn = fl[i] as JObject;
                     var cid = Convert.ToInt32(turn["cid"]);
@@ -250,17 +247,17 @@ namespace IdleAdventure.Logic
             }
             var dmgdealt = Convert.ToInt32(turn["att_combat"]["d"]);
             var dmgcounter = Convert.ToInt32(turn["att_combat"]["ct"]);
-            var dmgbleed = Convert.ToInt32(turn["att_combat"]["dbk"]);
-            // Dealt damage goes to the actor, and counter and bleed damage go to the target. Each
-            // lands in SelfDamage when both are on one side, and in DirectDamage or CounterDamage
-            // otherwise.
+            var dmgReflect = Convert.ToInt32(turn["att_combat"]["dbk"]);
+            // Dealt damage goes to the actor, and counter and reflected damage go to the target.
+            // Each lands in SelfDamage when both are on one side, and in DirectDamage or
+            // CounterDamage otherwise.
             if (aliance)
             {
                 battleData[cid].SelfDamage += dmgdealt;
                 battleData[cid].SelfDamage += hpfd;
 
                 battleData[fid].SelfDamage += dmgcounter;
-                battleData[fid].SelfDamage += dmgbleed;
+                battleData[fid].SelfDamage += dmgReflect;
             }
             else
             {
@@ -268,7 +265,7 @@ namespace IdleAdventure.Logic
                 battleData[cid].DirectDamage += hpfd;
 
                 battleData[fid].CounterDamage += dmgcounter;
-                battleData[fid].CounterDamage += dmgbleed;
+                battleData[fid].CounterDamage += dmgReflect;
             }
             // Received damage is charged whatever the sides. For example, d 100 and ct 20 against
             // an enemy give the actor DirectDamage +100 and DamageGet +20, and the target
@@ -277,7 +274,7 @@ namespace IdleAdventure.Logic
             battleData[fid].DamageGet += hpfd;
 
             battleData[cid].DamageGet += dmgcounter;
-            battleData[cid].DamageGet += dmgbleed;
+            battleData[cid].DamageGet += dmgReflect;
 
             var dsf = Convert.ToInt32(turn["att_combat"]["dsf"]);
             // dsf is damage the actor does to itself, so it adds to the actor's SelfDamage and
@@ -298,7 +295,7 @@ namespace IdleAdventure.Logic
         {
             if (turn["att_poison"] is JArray poisonArray)
             {
-                for (int k = 0; k < ((JArray)poisonArray).Count; k++)
+                for (int k = 0; k < poisonArray.Count; k++)
                 {
                     var poisonD = Convert.ToInt32(poisonArray[k]["psd"]);
                     var poisonName = poisonArray[k]["skn"].ToString();
@@ -399,10 +396,10 @@ namespace IdleAdventure.Logic
             var aliance = IsAliance(cid, fid, battleData);
             if (turn["att_aura"] is JArray auraNode)
             {
-                for (int k = 0; k < ((JArray)auraNode).Count; k++)
+                for (int k = 0; k < auraNode.Count; k++)
                 {
-                    var healOrDirectDamage = Convert.ToInt32(auraNode[k]["heal"]);
-                    var out1 = Convert.ToInt32(auraNode[k]["d"]);
+                    var heal = Convert.ToInt32(auraNode[k]["heal"]);
+                    var dmg = Convert.ToInt32(auraNode[k]["d"]);
                     var skillName = auraNode[k]["skn"].ToString();
                     // The search starts at the current turn itself, so a turn that both casts and
                     // triggers the aura credits its own actor.
@@ -411,16 +408,16 @@ namespace IdleAdventure.Logic
                         var hitTurn = fl[j];
                         if (IsAliance(Convert.ToInt32(hitTurn["cid"]), cid, battleData) && hitTurn["att_combat"]["ats"].ToString() == skillName)
                         {
-                            battleData[Convert.ToInt32(hitTurn["cid"])].Heal += healOrDirectDamage;
+                            battleData[Convert.ToInt32(hitTurn["cid"])].Heal += heal;
                             // The Self or Direct choice uses the current turn's actor and target,
                             // not the caster's own turn.
                             if (aliance)
                             {
-                                battleData[Convert.ToInt32(hitTurn["cid"])].SelfDamage += out1;
+                                battleData[Convert.ToInt32(hitTurn["cid"])].SelfDamage += dmg;
                             }
                             else
                             {
-                                battleData[Convert.ToInt32(hitTurn["cid"])].DirectDamage += out1;
+                                battleData[Convert.ToInt32(hitTurn["cid"])].DirectDamage += dmg;
                             }
                             break;
                         }
@@ -428,8 +425,8 @@ namespace IdleAdventure.Logic
 
                     // Healing goes to the acting character and damage to the current target, even
                     // when no caster is found.
-                    battleData[cid].HealGet += healOrDirectDamage;
-                    battleData[fid].DamageGet += out1;
+                    battleData[cid].HealGet += heal;
+                    battleData[fid].DamageGet += dmg;
 
                 }
             }
@@ -442,7 +439,7 @@ namespace IdleAdventure.Logic
         {
             if (turn["dead"] is JArray dead)
             {
-                for (int d = 0; d < ((JArray)dead).Count; d++)
+                for (int d = 0; d < dead.Count; d++)
                 {
                     var heal = Convert.ToInt32(dead[d]["rhp"]);
                     if (dead[d]["rv"].ToString() == "True")
@@ -471,7 +468,7 @@ namespace IdleAdventure.Logic
         {
             if (turn["aoe_combat"] is JArray aoe)
             {
-                for (int b = 0; b < ((JArray)aoe).Count; b++)
+                for (int b = 0; b < aoe.Count; b++)
                 {
                     var heal = Convert.ToInt32(aoe[b]["Heal"]);
                     var dmg = Convert.ToInt32(aoe[b]["d"]);
@@ -486,8 +483,7 @@ namespace IdleAdventure.Logic
                     // An unmatched name gives id 0. That is only a valid key when padding created
                     // it, otherwise the lookups below throw.
                     int cid1 = GetCharacterIdByName(name, battleData);
-                    var alianceAoe = IsAliance(cid, cid1, battleData);
-                    if (alianceAoe)
+                    if (IsAliance(cid, cid1, battleData))
                     {
                         battleData[cid].SelfDamage += dmg;
                         battleData[cid1].DamageGet += dmg;
@@ -526,7 +522,7 @@ namespace IdleAdventure.Logic
             var aliance = IsAliance(cid, fid, battleData);
             if (turn["att_round"] is JArray round)
             {
-                for (int b = 0; b < ((JArray)round).Count; b++)
+                for (int b = 0; b < round.Count; b++)
                 {
                     var dmg = Convert.ToInt32(round[b]["dmg"]);
                     if (aliance)
@@ -545,18 +541,18 @@ namespace IdleAdventure.Logic
 
                     // A nonzero dyd is added once per entry. For example, three entries each
                     // with dyd 10 add 30 in total for both the actor and the target.
-                    var diot = Convert.ToInt32(round[b]["dyd"]);
-                    if (diot != 0)
+                    var summonDamage = Convert.ToInt32(round[b]["dyd"]);
+                    if (summonDamage != 0)
                     {
                         if (aliance)
                         {
-                            battleData[cid].SelfDamage += diot;
+                            battleData[cid].SelfDamage += summonDamage;
                         }
                         else
                         {
-                            battleData[cid].DirectDamage += diot;
+                            battleData[cid].DirectDamage += summonDamage;
                         }
-                        battleData[fid].DamageGet += diot;
+                        battleData[fid].DamageGet += summonDamage;
                     }
                 }
             }
@@ -571,7 +567,7 @@ namespace IdleAdventure.Logic
             var aliance = IsAliance(cid, fid, battleData);
             if (turn["att_status"] is JArray status)
             {
-                for (int c = 0; c < ((JArray)status).Count; c++)
+                for (int c = 0; c < status.Count; c++)
                 {
                     var skillName = status[c]["skn"].ToString();
                     var continueDmg = Convert.ToDecimal(status[c]["ctdg"]);
@@ -631,12 +627,12 @@ namespace IdleAdventure.Logic
         {
             if (turn["att_spec"] is JArray spec)
             {
-                for (int e = 0; e < ((JArray)spec).Count; e++)
+                for (int e = 0; e < spec.Count; e++)
                 {
                     var suji = Convert.ToInt32(spec[e]["psd"]);
                     var dmg = Convert.ToInt32(spec[e]["dmg"]);
                     var binddmg = Convert.ToInt32(spec[e]["rmh"]);
-                    var absorbdmg = Convert.ToInt32(spec[e]["admg"]);
+                    var allEnemyDamage = Convert.ToInt32(spec[e]["admg"]);
                     var skillName = spec[e]["skn"].ToString();
                     // For this skill, rds is a running count. The first loop walks back through
                     // turns, counting those acted by cid, until the count reaches seven, and then
@@ -716,7 +712,7 @@ namespace IdleAdventure.Logic
 
                         }
                     }
-                    else if (absorbdmg > 0)
+                    else if (allEnemyDamage > 0)
                     {
                         // The enemy list comes from this turn's own all_chara array, not the
                         // roster. Every character with hp above zero on the other side of the
@@ -735,13 +731,13 @@ namespace IdleAdventure.Logic
                                     // target, not by the victim being charged.
                                     if (IsAliance(cid, fid, battleData))
                                     {
-                                        battleData[cid2].DamageGet += absorbdmg;
-                                        battleData[cid].SelfDamage += absorbdmg;
+                                        battleData[cid2].DamageGet += allEnemyDamage;
+                                        battleData[cid].SelfDamage += allEnemyDamage;
                                     }
                                     else
                                     {
-                                        battleData[cid2].DamageGet += absorbdmg;
-                                        battleData[cid].DirectDamage += absorbdmg;
+                                        battleData[cid2].DamageGet += allEnemyDamage;
+                                        battleData[cid].DirectDamage += allEnemyDamage;
                                     }
                                 }
                             }

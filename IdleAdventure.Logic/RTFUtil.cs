@@ -24,7 +24,7 @@ namespace IdleAdventure.Logic
         public static string RTFEncodeColor(Color c)
         {
             // Example: pure red gives "\red255\green0\blue0;".
-            return "\\red" + ((int)c.R).ToString() + "\\green" + ((int)c.G).ToString() + "\\blue" + ((int)c.B).ToString() + ";";
+            return "\\red" + c.R.ToString() + "\\green" + c.G.ToString() + "\\blue" + c.B.ToString() + ";";
         }
     }
     //颜色表
