@@ -44,7 +44,7 @@ namespace IdleAdventure.Logic
                 // Each broken card adds 0.3 and each order stone adds 2; for example, a base of 5
                 // with 10 broken cards and 2 stones gives 5 + 3 + 4 = 12.
                 return this.SacrificeSuccessBasePercent
-                    + (this.BrokenCardSacrificeCount * (decimal)0.3)
+                    + (this.BrokenCardSacrificeCount * 0.3m)
                     + (this.OrderStoneSacrificeCount * 2);
             }
         }
@@ -69,7 +69,7 @@ namespace IdleAdventure.Logic
         /// </summary>
         public static void GetCard_MYZL(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
         {
-            var result = GameLogic.CheckCard(c, 10);
+            var result = GameLogic.CheckCard(c, (int)CardEnum.MYZL);
             if (result == CardStateEnum.AlreadyHave)
             {
                 throw new MessageException("已拥有此卡牌");
@@ -127,7 +127,7 @@ namespace IdleAdventure.Logic
                         allPKInfobsd.AppendFormat("检测");
                         allPKInfobsd.AppendFormat("{0}", FightLogHelper.SkillColor, "命运之轮");
                         allPKInfobsd.AppendFormat("卡...");
-                        var state = GameLogic.CheckCard(c, 10);
+                        var state = GameLogic.CheckCard(c, (int)CardEnum.MYZL);
 
                         // NeedIdentify means the card has arrived: it is identified and the flag
                         // cleared, so the loop ends after this pass is reported. Every other state
@@ -135,7 +135,7 @@ namespace IdleAdventure.Logic
                         if (state == CardStateEnum.NeedIdentify)
                         {
                             allPKInfobsd.AppendFormat("成功获得！");
-                            GameLogic.IdentifyCard(c, 10);
+                            GameLogic.IdentifyCard(c, (int)CardEnum.MYZL);
 
                             c.IsPKFighting = false;
                         }
@@ -189,8 +189,8 @@ namespace IdleAdventure.Logic
             {
                 Character = c,
                 Jobs = new List<string>() { "狂战士", "死亡骑士", "守望者", "圣骑士", "占星术士", "召唤师", "主教", "审判者", "刺客", "游侠", "魔战士", "领主" },
-                MaxRate = 9999,
-                MinRate = 0,
+                MaxRate = (int)PKRateEnum.DefaultMax,
+                MinRate = (int)PKRateEnum.DefaultMin,
                 MaxLevel = c.Level + 3,
                 MinLevel = c.Level - 3,
                 IsForCard = true,
@@ -212,7 +212,7 @@ namespace IdleAdventure.Logic
         public static void GetCard_JH(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
         {
             var jobList = new List<string>() { "主教", "召唤师", "圣骑士" };
-            InternalGetPKCard(c, 5, jobList, onProcessChanged, onCompleted);
+            InternalGetPKCard(c, (int)CardEnum.JH, jobList, onProcessChanged, onCompleted);
         }
 
         public static void GetCard_SS(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
@@ -230,23 +230,23 @@ namespace IdleAdventure.Logic
             jobList.Add("魔战士");
             jobList.Add("领主");
 
-            InternalGetPKCard(c, 13, jobList, onProcessChanged, onCompleted);
+            InternalGetPKCard(c, (int)CardEnum.SS, jobList, onProcessChanged, onCompleted);
         }
 
         public static void GetCard_ZY(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
         {
             // Cards 11, 14 and 15 all use the default job list.
-            InternalGetPKCard(c, 11, null, onProcessChanged, onCompleted);
+            InternalGetPKCard(c, (int)CardEnum.ZY, null, onProcessChanged, onCompleted);
         }
 
         public static void GetCard_JZ(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
         {
-            InternalGetPKCard(c, 14, null, onProcessChanged, onCompleted);
+            InternalGetPKCard(c, (int)CardEnum.JZ, null, onProcessChanged, onCompleted);
         }
 
         public static void GetCard_EM(Character c, ProgressChangedEventHandler onProcessChanged, RunWorkerCompletedEventHandler onCompleted)
         {
-            InternalGetPKCard(c, 15, null, onProcessChanged, onCompleted);
+            InternalGetPKCard(c, (int)CardEnum.EM, null, onProcessChanged, onCompleted);
         }
 
         /// <summary>
@@ -269,14 +269,14 @@ namespace IdleAdventure.Logic
 
             try
             {
-                var mailCount = GameLogic.CheckAndIdentifyAllCard(c);
+                var identifiedCount = GameLogic.CheckAndIdentifyAllCard(c);
 
                 var result = "没有可以鉴定的卡牌";
 
                 // A count of zero keeps the default message that no card could be identified.
-                if (mailCount > 0)
+                if (identifiedCount > 0)
                 {
-                    result = string.Format("已经检测并自动鉴定{0}张卡牌", mailCount);
+                    result = string.Format("已经检测并自动鉴定{0}张卡牌", identifiedCount);
                 }
 
                 e.Result = result;

@@ -48,10 +48,9 @@ namespace IdleAdventure.Logic
                     JObject jo = jr[i] as JObject;
                     if (jo["id"] != null)
                     {
-                        int eID = Convert.ToInt32(jo["id"]);
                         Equipment equip = new Equipment()
                         {
-                            Id = eID,
+                            Id = Convert.ToInt32(jo["id"]),
                             Name = jo["name"].ToString(),
                             Mc = (EquipmentMcEnum)Convert.ToInt32(jo["mc"]),
                             Status = (EquipmentStatusEnum)Convert.ToInt32(jo["status"]),
@@ -421,7 +420,6 @@ namespace IdleAdventure.Logic
                 List<int> equipList = reqInfo.EquipmentIdList;
                 EquipmentStatusEnum changeStatus = reqInfo.ChangeStatus;
                 Character c = reqInfo.Character;
-                int progress = 0;
                 int totalProgress = 0;
                 foreach (int eID in equipList)
                 {
@@ -443,7 +441,7 @@ namespace IdleAdventure.Logic
                         }
                     }
                     reqInfo.CurrentEquipId = eID;
-                    bw.ReportProgress(progress + (int)Math.Ceiling((100.0 * totalProgress / equipList.Count)), reqInfo);
+                    bw.ReportProgress((int)Math.Ceiling((100.0 * totalProgress / equipList.Count)), reqInfo);
                 }
             }
             catch (Exception ex)
@@ -570,7 +568,6 @@ namespace IdleAdventure.Logic
                 List<int> equipList = reqInfo.EquipmentIdList;
                 string name = reqInfo.GiveToName;
                 Character c = reqInfo.Character;
-                int progress = 0;
                 int totalProgress = 0;
                 foreach (int eID in equipList)
                 {
@@ -581,7 +578,7 @@ namespace IdleAdventure.Logic
                         throw new MessageException("装备送人失败，装备可能不存在，或角色名称有错误");
                     }
                     reqInfo.CurrentEquipId = eID;
-                    bw.ReportProgress(progress + (int)Math.Ceiling((100.0 * totalProgress / equipList.Count)), reqInfo);
+                    bw.ReportProgress((int)Math.Ceiling((100.0 * totalProgress / equipList.Count)), reqInfo);
                 }
             }
             catch (Exception ex)

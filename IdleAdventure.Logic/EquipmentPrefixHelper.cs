@@ -71,9 +71,9 @@ namespace IdleAdventure.Logic
 			prefixDict[135] = new List<string> { null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, null, "无尽" };
 			prefixDict[150] = new List<string> { "龙神", "荒无", "裂空", "无心", "光耀", "璀璨", null, null, "神焰", null, "混沌", "破霜", "永恒", null, "光轮", "神舞", "决断", "神迹", "无意", "星盘", "深渊" };
 
-			foreach (var pair in prefixDict.Keys)
+			foreach (var level in prefixDict.Keys)
 			{
-				prefixLevelList.Add(pair);
+				prefixLevelList.Add(level);
 			}
 
 			prefixLevelList.Add(int.MaxValue);

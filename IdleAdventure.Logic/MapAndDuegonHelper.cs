@@ -177,13 +177,13 @@ namespace IdleAdventure.Logic
             {
                 cache.DuegonConfigDict = LoadConfig(cache);
             }
-            // job maps dungeon character id to skill id; it is cleared before refilling so
+            // skillSetup maps dungeon character id to skill id; it is cleared before refilling so
             // characters left out of dict lose their old skill.
-            var job =cache.DuegonConfigDict[c.Id][duegon.Id];
-            job.Clear();
+            var skillSetup =cache.DuegonConfigDict[c.Id][duegon.Id];
+            skillSetup.Clear();
             foreach (var item in dict)
             {
-                job[item.Key.Id]=item.Value.Id;
+                skillSetup[item.Key.Id]=item.Value.Id;
             }
             SaveConfig(cache);
         }
@@ -204,8 +204,8 @@ namespace IdleAdventure.Logic
             {
                 cache.DuegonConfigDict = LoadConfig(cache);
             }
-            var job = cache.DuegonConfigDict[c.Id][duegon.Id];
-            job.Clear();
+            var skillSetup = cache.DuegonConfigDict[c.Id][duegon.Id];
+            skillSetup.Clear();
             SaveConfig(cache);
         }
 
@@ -258,8 +258,8 @@ namespace IdleAdventure.Logic
             {
                 // Read, decrypt or JSON errors are only logged, and the defaults built above are
                 // returned.
-                var configKey = "DuegonConfig.cfg";//name of config file with extension
-                var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, configKey);// path along with the file name
+                var fileName = "DuegonConfig.cfg";//name of config file with extension
+                var path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName);// path along with the file name
                 if (File.Exists(path))//file exist or not
                 {
                     var configStr = File.ReadAllText(path);
@@ -437,8 +437,7 @@ namespace IdleAdventure.Logic
                         if (duegonChar != null)
                         {
                             // The skill carries only its saved Id.
-                            var skill = new DuegonSkill { Id = kv.Value };
-                            dict[duegonChar] = skill;
+                            dict[duegonChar] = new DuegonSkill { Id = kv.Value };
                         }
                     }
                     if (dict.Count != 0)
@@ -453,35 +452,35 @@ namespace IdleAdventure.Logic
         }
 
         /// <summary>
-        /// Calls GameLogic.DuegonFight repeatedly until i reaches 2, the stop flag is set, or the
-        /// failure count passes the skip limit. Each returned entry is classified and its drops are
-        /// added to result. notRevivedCount grows on entries marked draw, on this dungeon's entries
-        /// without a win and on entries naming another dungeon. It is reset on a win, on a null or
-        /// empty response and on an entry whose dtm only contains the dungeon name.
+        /// Calls GameLogic.DuegonFight repeatedly until completedCount reaches 2, the stop flag is
+        /// set, or the failure count passes the skip limit. Each returned entry is classified and
+        /// its drops are added to result. failedCount grows on entries marked draw, on this
+        /// dungeon's entries without a win and on entries naming another dungeon. It is reset on a
+        /// win, on a null or empty response and on an entry whose dtm only contains the dungeon
+        /// name.
         /// </summary>
         public static void DuegonSingleFight(BackgroundWorker worker, DuegonRequestInfo info, DuegonBase duegon, Dictionary<DuegonCharacter, DuegonSkill> dict, Dictionary<string, Dictionary<string, int>> result)
         {
             var c = info.Char;
-            int i = 0;
-            int onePerCent = 0;
-            int notRevivedCount = 0;
+            int completedCount = 0;
+            int failedCount = 0;
             info.FightCount = 0;
             info.Duegon = duegon;
-            while (i < 2 && !c.StopDuegonFightingFlag)
+            while (completedCount < 2 && !c.StopDuegonFightingFlag)
             {
                 // Example: with skipDuegonFailedTimes = 3, the dungeon is left once four failures
                 // have been counted without a reset; a value of 0 turns skipping off.
-                if (notRevivedCount > SettingsHelper.skipDuegonFailedTimes && SettingsHelper.skipDuegonFailedTimes != 0)
+                if (failedCount > SettingsHelper.skipDuegonFailedTimes && SettingsHelper.skipDuegonFailedTimes != 0)
                 {
-                    Common.Log(string.Format("{0},跳过副本{1}，已胜利{2}次……", c.Name, duegon.Name, i));
+                    Common.Log(string.Format("{0},跳过副本{1}，已胜利{2}次……", c.Name, duegon.Name, completedCount));
                     break;
                 }
                 var jarray = GameLogic.DuegonFight(c, duegon, dict);
                 // A null or empty response counts toward the two completions just as a win does.
                 if (jarray == null || jarray.Count == 0)
                 {
-                    i++;
-                    notRevivedCount = 0;
+                    completedCount++;
+                    failedCount = 0;
                 }
                 else
                 {
@@ -490,7 +489,7 @@ namespace IdleAdventure.Logic
                         var jo = jarray[j] as JObject;
                         if (jo["draw"] != null)
                         {
-                            notRevivedCount++;
+                            failedCount++;
                         }
                         else if (jo["dtm"].ToString().ToLower() == duegon.Name.ToLower() )
                         {
@@ -499,23 +498,23 @@ namespace IdleAdventure.Logic
                             var rt = Convert.ToInt32(jo["rt_c"]);
                             if (rt > 0)
                             {
-                                i++;
-                                notRevivedCount = 0;
+                                completedCount++;
+                                failedCount = 0;
                             }
                             else
                             {
-                                notRevivedCount++;
+                                failedCount++;
                             }
                         }
                         else if (jo["dtm"].ToString().ToLower().Contains(duegon.Name.ToLower()))
                         {
                             // A dtm that contains the dungeon name but is not equal to it resets
                             // the failure count without counting a win.
-                            notRevivedCount = 0;
+                            failedCount = 0;
                         }
                         else
                         {
-                            notRevivedCount++;
+                            failedCount++;
                         }
                         // Drops are counted on every entry, whatever its outcome, as one more of
                         // that item for that character.
@@ -551,9 +550,8 @@ namespace IdleAdventure.Logic
                     FightCount = info.FightCount
                 };
 
-                // Progress is per dungeon and onePerCent is always 0, so i = 0, 1, 2 reports 0,
-                // 50, 100.
-                worker.ReportProgress(onePerCent + (int)Math.Ceiling(100d * i / 2d), duegonResponse);
+                // Progress is per dungeon, so completedCount = 0, 1, 2 reports 0, 50, 100.
+                worker.ReportProgress((int)Math.Ceiling(100d * completedCount / 2d), duegonResponse);
             }
 
         }

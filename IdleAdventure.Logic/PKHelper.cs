@@ -45,7 +45,7 @@ namespace IdleAdventure.Logic
                     // to three times. An empty page sets the count to 3 and is left at once.
                     // Example: matches on page 1 three fetches in a row reach 3, and page 2 comes
                     // next.
-                    int noFoundPageCount = 0;
+                    int pageFetchCount = 0;
                     // totalPage stays -1 until the first fetch, so at least one page is always
                     // read; GetCharacterList sets it through its out parameter.
                     while ((currentPage <= totalPage || totalPage == -1) && c.IsPKFighting)
@@ -72,7 +72,7 @@ namespace IdleAdventure.Logic
                             c.PKResult.CurrentPKLog = sbLog.RTFSource;
                             worker.ReportProgress(0, c);
 
-                            noFoundPageCount++;
+                            pageFetchCount++;
                         }
                         else
                         {
@@ -86,7 +86,7 @@ namespace IdleAdventure.Logic
                             c.PKResult.CurrentPKLog = sbLog.RTFSource;
                             worker.ReportProgress(0, c);
                             // Forces the move to the next page at the check after the fights.
-                            noFoundPageCount = 3;
+                            pageFetchCount = 3;
                         }
 
                         foreach (var pkc in pkcList)
@@ -211,9 +211,9 @@ namespace IdleAdventure.Logic
                             }
 
                         }
-                        if (noFoundPageCount >= 3)
+                        if (pageFetchCount >= 3)
                         {
-                            noFoundPageCount = 0;
+                            pageFetchCount = 0;
                             currentPage++;
                         }
                     }
@@ -280,35 +280,35 @@ namespace IdleAdventure.Logic
 
                 case 12://皇帝
                     break;
-                case 5://教皇
+                case (int)CardEnum.JH://教皇
                     //PK过程中自分或对手死亡出现复活时，检测5卡
                     if (isRevive)
                     {
                         InternalCheckPKCard(sbLog, "教皇", cd, c);
                     }
                     break;
-                case 13://死神
+                case (int)CardEnum.SS://死神
                     //PK胜利10%情况下，检测13卡
                     if (isWin10Percent)
                     {
                         InternalCheckPKCard(sbLog, "死神", cd, c);
                     }
                     break;
-                case 15://恶魔
+                case (int)CardEnum.EM://恶魔
                     //每PK10场，检测15卡
                     if (c.PKResult.TotalCount % 10 == 0)
                     {
                         InternalCheckPKCard(sbLog, "恶魔", cd, c);
                     }
                     break;
-                case 11://正义
+                case (int)CardEnum.ZY://正义
                     //每PK5场，检测11卡
                     if (c.PKResult.TotalCount % 5 == 0)
                     {
                         InternalCheckPKCard(sbLog, "正义", cd, c);
                     }
                     break;
-                case 14://节制
+                case (int)CardEnum.JZ://节制
                     //每PK5场，检测14卡
                     if (c.PKResult.TotalCount % 5 == 0)
                     {
