@@ -137,7 +137,7 @@ namespace IdleAdventure.Logic
         {
             get
             {
-                var timespan = new System.TimeSpan(FightLastSeconds * 1000 * 10000);
+                var timespan = new System.TimeSpan(FightLastSeconds * TimeSpan.TicksPerSecond);
                 return String.Format("{0}天{1}小时{2}分{3}秒", timespan.Days, timespan.Hours, timespan.Minutes, timespan.Seconds);
             }
         }
@@ -157,18 +157,18 @@ namespace IdleAdventure.Logic
                 {
                     long soulLeft = (long)Math.Ceiling((NextExp - Exp) / 10000.0) - Soul;
                     long gold = (NextExp - Exp) * 7 - Gold;
-                    long gph_left = 20000;
+                    long goldPerSoul = 20000;
                     if (gold < 0 && soulLeft < 0)
                     {
                         return 0;
                     }
                     if (gold > 0 && soulLeft < 0)
                     {
-                        if (-soulLeft * gph_left >= gold)
+                        if (-soulLeft * goldPerSoul >= gold)
                         {
                             return 0;
                         }
-                        return (gph_left * soulLeft + gold) / (gph_left * Sph_Expected + Gph);
+                        return (goldPerSoul * soulLeft + gold) / (goldPerSoul * Sph_Expected + Gph);
                     }
                     if (gold < 0 && soulLeft > 0)
                     {
@@ -176,7 +176,7 @@ namespace IdleAdventure.Logic
                     }
                     else if (gold > 0 && soulLeft > 0)
                     {
-                        return (gph_left * soulLeft + gold) / (gph_left * Sph_Expected + Gph);
+                        return (goldPerSoul * soulLeft + gold) / (goldPerSoul * Sph_Expected + Gph);
                     }
                 }
                 return 0;
@@ -489,8 +489,7 @@ namespace IdleAdventure.Logic
             RTFDocument doc = new RTFDocument();
             for (int i = 0; i < ja.Count; i++)
             {
-                JToken jt = ja[i];
-                JObject jo = jt as JObject;
+                JObject jo = ja[i] as JObject;
                 if (i == ja.Count - 1) //最后一个
                 {
                     //战斗结束

@@ -202,17 +202,15 @@ namespace IdleAdventure.Logic
                 }
                 progress += 10;
                 ReportProgress(worker, "加载角色", GameCacheLoadProgressEnum.LoadCharactersComplete, progress, null);
-                Character currentChar = null;
                 int idx = 0;
                 foreach (var character in cache.CharacterDict.Values)
                 {
-                    currentChar = character;
                     idx++;
                     GameLogic.SelectCharacter(character);
                     // The selection phase spans 10 to 40 percent. With 3 characters, idx 1, 2, 3
                     // gives 10+ceil(10)=20, then 30, then 40. With 7 characters the first step is
                     // 10+ceil(4.29)=15. Ceiling makes the last step land exactly on 40.
-                    ReportProgress(worker, "加载角色", GameCacheLoadProgressEnum.Nothing, progress + (int)Math.Ceiling(30.0 * idx / cache.CharacterDict.Count), currentChar);
+                    ReportProgress(worker, "加载角色", GameCacheLoadProgressEnum.Nothing, progress + (int)Math.Ceiling(30.0 * idx / cache.CharacterDict.Count), character);
                 }
                 // The map cache is loaded once, after every character has been selected.
                 cache.MapDict = MapAndDuegonHelper.LoadMapCache();
@@ -288,14 +286,12 @@ namespace IdleAdventure.Logic
                 }
                 progress += 10;
                 ReportProgress(worker, "加载角色", GameCacheLoadProgressEnum.LoadCharactersComplete, progress, null);
-                Character currentChar = null;
                 int idx = 0;
                 foreach (var character in cache.CharacterDict.Values)
                 {
-                    currentChar = character;
                     idx++;
                     GameLogic.SelectCharacter(character);
-                    ReportProgress(worker, "加载角色", GameCacheLoadProgressEnum.Nothing, progress + (int)Math.Ceiling(30.0 * idx / cache.CharacterDict.Count), currentChar);
+                    ReportProgress(worker, "加载角色", GameCacheLoadProgressEnum.Nothing, progress + (int)Math.Ceiling(30.0 * idx / cache.CharacterDict.Count), character);
                 }
                 cache.MapDict = MapAndDuegonHelper.LoadMapCache();
                 progress += 30;
@@ -318,8 +314,8 @@ namespace IdleAdventure.Logic
                 foreach (var character in cache.CharacterDict.Values)
                 {
                     idx++;
-                    int cardId = GameLogic.CheckSmallCard(character);
-                    if (cardId > 0)
+                    int upLevelCount = GameLogic.CheckSmallCard(character);
+                    if (upLevelCount > 0)
                     {
                         GameLogic.CheckSmallCard(character);
                     }

@@ -47,11 +47,11 @@ namespace IdleAdventure.Logic
             WebRequestQueueHelper._charRequestTimeDict = new Dictionary<Int32, DateTime>();
 
             BackgroundWorker worker = new BackgroundWorker();
-            worker.DoWork += worker_Fight_DoWork;
+            worker.DoWork += worker_Request_DoWork;
             worker.RunWorkerAsync();
         }
 
-        private static void worker_Fight_DoWork(object sender, DoWorkEventArgs e)
+        private static void worker_Request_DoWork(object sender, DoWorkEventArgs e)
         {
             while (true)
             {
@@ -119,7 +119,7 @@ namespace IdleAdventure.Logic
                 }
                 var postContent = strBuilder.ToString().Substring(0, strBuilder.Length - 1);
                 //在一般情况下文本内容都是采用utf-8进行编码的
-                var postData = Encoding.UTF8.GetBytes(postContent.ToString());
+                var postData = Encoding.UTF8.GetBytes(postContent);
                 request.ContentLength = postData.LongLength;
                 request.CookieContainer = new CookieContainer();
                 //注意这里，通过cookieContainer将之前登录账户时得到的cookies，添加到当前相应的请求里面
