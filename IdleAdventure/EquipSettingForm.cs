@@ -100,13 +100,13 @@ namespace IdleAdventure
         private List<string> GetSelectedPrefixList()
         {
             List<string> res = new List<string>();
-            foreach (CheckBox cb in this.cList)
+            foreach (CheckBox c in this.cList)
             {
-                if (cb.Checked)
+                if (c.Checked)
                 {
                     // Convert.ToString turns a null SelectedItem into an empty string, so a ticked
                     // affix with no value is skipped.
-                    String value = Convert.ToString((cb.Tag as ComboBox).SelectedItem);
+                    String value = Convert.ToString((c.Tag as ComboBox).SelectedItem);
                     if (!String.IsNullOrEmpty(value))
                         res.Add(value);
                 }

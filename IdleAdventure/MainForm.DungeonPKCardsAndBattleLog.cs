@@ -195,14 +195,14 @@ namespace IdleAdventure
             PKLevelEnum minLevel = (PKLevelEnum)(cbPK_MinLevel.SelectedItem as EnumItem).Value;
             // A min level of 0 means relative to the character. For example, a level-50 character
             // gets 47 here, and with 9999 as max it gets 53, so the range is 47–53.
-            if (minLevel == 0) {
+            if (minLevel == PKLevelEnum.DefaultMin) {
                 cd.MinLevel = CurrentCharacter.Level - 3 ;
             }
             else {
                 cd.MinLevel = (int)minLevel;
             }
             PKLevelEnum maxLevel = (PKLevelEnum)(cbPK_MaxLevel.SelectedItem as EnumItem).Value;
-            if ((int)maxLevel == 9999) {
+            if (maxLevel == PKLevelEnum.DefaultMax) {
                 cd.MaxLevel = CurrentCharacter.Level + 3;
             }
             else {
@@ -597,8 +597,8 @@ namespace IdleAdventure
             // Lowering Maximum below a NumericUpDown's current Value moves the Value down to the
             // new Maximum. So the inputs never exceed what the character holds before
             // ReversalCardBlessings reads them.
-            txtBrokenCardSacrifice.Maximum = (decimal)c.ReversalCard.CurrentBrokenCardCount;
-            txtOrderStoneSacrifice.Maximum = (decimal)c.ReversalCard.CurrentOrderStoneCount;
+            txtBrokenCardSacrifice.Maximum = c.ReversalCard.CurrentBrokenCardCount;
+            txtOrderStoneSacrifice.Maximum = c.ReversalCard.CurrentOrderStoneCount;
             // Overwrites the percent label set above with the rate for the amounts now entered in
             // the inputs.
             ReversalCardBlessings();
@@ -610,10 +610,8 @@ namespace IdleAdventure
         /// </summary>
         void ReversalCardBlessings()
         {
-            decimal brokenCardBlessing = this.txtBrokenCardSacrifice.Value;
-            decimal orderStoneBlessing = this.txtOrderStoneSacrifice.Value;
-            CurrentCharacter.ReversalCard.BrokenCardSacrificeCount = brokenCardBlessing;
-            CurrentCharacter.ReversalCard.OrderStoneSacrificeCount = orderStoneBlessing;
+            CurrentCharacter.ReversalCard.BrokenCardSacrificeCount = this.txtBrokenCardSacrifice.Value;
+            CurrentCharacter.ReversalCard.OrderStoneSacrificeCount = this.txtOrderStoneSacrifice.Value;
             lblSacrificePercent.Text = string.Format("{0}%", CurrentCharacter.ReversalCard.SacrificeSuccessPercent);
         }
 
@@ -814,8 +812,7 @@ namespace IdleAdventure
             txtBattleLogContent.Text = null;
             var info = new BattleLogInfo();
             for (int i = 0; i < 8; i ++) {
-                var d = new BattleLogInfoDetail();
-                info.DetailDict[-i] = d;
+                info.DetailDict[-i] = new BattleLogInfoDetail();
             }
 			ShowBattleLogCharaterDamageStatistics(info);
         }

@@ -333,8 +333,8 @@ namespace IdleAdventure
                 {
                     foreach (ListViewItem item in lvEquipment.Items)
                     {
-                        int k = (int)item.Tag;
-                        if (k == requestInfo.CurrentEquipId)
+                        int equipId = (int)item.Tag;
+                        if (equipId == requestInfo.CurrentEquipId)
                         {
                             item.Remove();
                             // Stops at the first row with a matching id.
@@ -548,9 +548,9 @@ namespace IdleAdventure
                 && GameCache.DuegonConfigDict.ContainsKey(this.CurrentCharacter.Id))
             {
                 Dictionary<int, int> dict = GameCache.DuegonConfigDict[this.CurrentCharacter.Id][duegon.Id];
-                // p counts the entries other than self in enumeration order, from slot 2. For
+                // slot counts the entries other than self in enumeration order, from slot 2. For
                 // entries {self, A, B} or {A, self, B}, A goes to slot 2 and B to slot 3.
-                int p = 1;
+                int slot = 1;
                 bool removableKey = false;
                 List<int> removableKeys = new List<int>();
 
@@ -573,13 +573,13 @@ namespace IdleAdventure
                             removableKey = true;
                             removableKeys.Add(po.Key);
                         }
-                        // continue skips the switch, and p does not count this entry.
+                        // continue skips the switch, and slot does not count this entry.
                         continue;
                     }
-                    p++;
+                    slot++;
 
                     // 动态处理多角色配置
-                    switch (p)
+                    switch (slot)
                     {
                         case 2:
                             DuegonCharacter dc2 = this.CurrentCharacter.DuegonCharList

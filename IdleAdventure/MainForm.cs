@@ -155,24 +155,24 @@ namespace IdleAdventure
                     int equipmentNum = Common.Sum(GameCache.CharacterDict.Values, p => p.FightEquipmentList.Count);
                     if (equipmentNum >= SettingsHelper.refreshEquipNum)
                     {
-                        // Exactly one task is queued per trigger, either selling or
-                        // ProcessSpecialEquipment, depending on the autoSellEquipment setting.
+                        // Exactly one task is queued per trigger, either selling or reloading
+                        // equipment, depending on the autoSellEquipment setting.
                         if (SettingsHelper.autoSellEquipment)
                         {
                             //先出售装备
-                            var task1 = new ScheduleTask
+                            var sellEquipTask = new ScheduleTask
                             {
                                 TaskType = TaskTypeEnum.AutoSellEquip
                             };
-                            TaskHelper.AddTask(task1);
+                            TaskHelper.AddTask(sellEquipTask);
                         }
                         else
                         {
-                            var lockEquipTask = new ScheduleTask
+                            var reloadEquipTask = new ScheduleTask
                             {
                                 TaskType = TaskTypeEnum.ReloadEquipment
                             };
-                            TaskHelper.AddTask(lockEquipTask);
+                            TaskHelper.AddTask(reloadEquipTask);
                         }
 
                         // Emptying every list under the lock resets the count to zero, so the next
@@ -203,7 +203,7 @@ namespace IdleAdventure
                 // The sender is the BackgroundWorker running this loop; it must have
                 // WorkerReportsProgress enabled, or ReportProgress throws and the exception is
                 // logged below.
-                var helper = sender as BackgroundWorker;
+                var worker = sender as BackgroundWorker;
 
                 // The loop has no exit condition; it ends only if an exception escapes, which is
                 // then logged.
@@ -214,7 +214,7 @@ namespace IdleAdventure
 
                     // No controls are touched here. All UI work is left to the ProgressChanged
                     // handler, and the progress value 0 carries no meaning.
-                    helper.ReportProgress(0);
+                    worker.ReportProgress(0);
                 }
             }
             catch (Exception ex)
@@ -450,8 +450,7 @@ namespace IdleAdventure
 
                 if (selectedMap != null)
                 {
-                    bool isInnerWorld =cbInnerWorld.Checked;
-                    CurrentCharacter.ChangeMap(selectedMap, isInnerWorld);
+                    CurrentCharacter.ChangeMap(selectedMap, cbInnerWorld.Checked);
                     // Switches to the first tab after the map change request.
                     tc.SelectTab(0);
                 }
@@ -657,9 +656,9 @@ namespace IdleAdventure
             {
                 // Each selected item starts its own detail request, so with several selected they
                 // all write into the same text box.
-                var beChecked = (sender as ListView).SelectedItems;
+                var selectedItems = (sender as ListView).SelectedItems;
 
-                foreach (ListViewItem item in beChecked)
+                foreach (ListViewItem item in selectedItems)
                 {
                     var id = (int) item.Tag;
                     // The indexer throws if the Id is no longer in EquipmentDict; that error is
@@ -695,8 +694,7 @@ namespace IdleAdventure
             {
                 // Assumes every combo has a selected EnumItem; the binding code selects index 0,
                 // and a null selection would throw here.
-                var itemValue = (cb.SelectedItem as EnumItem).Value;
-                var condition = (EquipmentPrefixConditionEnum) itemValue;
+                var condition = (EquipmentPrefixConditionEnum)(cb.SelectedItem as EnumItem).Value;
                  
                 decimal prefixValue;
 
@@ -759,7 +757,7 @@ namespace IdleAdventure
             {
                 // For the 9999 sentinel, Mc is set to -1 and the base-material flag is turned on
                 // instead.
-                queryInfo.Mc = (EquipmentMcEnum)(-1);
+                queryInfo.Mc = EquipmentMcEnum.All;
                 queryInfo.UseEquipmentBaseFilter = true;
             }
                     

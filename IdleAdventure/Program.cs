@@ -29,12 +29,9 @@ namespace IdleAdventure
             // case-sensitive, so "-S" goes to the standard login.
             if (args.Length > 0)
             {
-                string text;
-                string option;
+                if (args[0] != null)
 
-                if ((text = args[0]) != null)
-
-                    switch(option = text)
+                    switch(args[0])
                     {
                         case "-s":
 
