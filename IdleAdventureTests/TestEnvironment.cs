@@ -108,11 +108,11 @@ namespace IdleAdventureTests
                 {
                     foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                     {
-                        var text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                        if (text != null && f.IsHandleCreated && f.Visible && f.Tag == null)
+                        var textField = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                        if (textField != null && f.IsHandleCreated && f.Visible && f.Tag == null)
                         {
                             f.Tag = "answered";
-                            Messages.Enqueue((string)text.GetValue(f));
+                            Messages.Enqueue((string)textField.GetValue(f));
                             var buttons = (MessageBoxButtons)f.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
                             var answer = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel ? DialogResult.Yes : DialogResult.OK;
                             f.BeginInvoke(new MethodInvoker(() => f.DialogResult = answer));

@@ -283,7 +283,7 @@ namespace IdleAdventure.Stubs
             list.Add(new KeyValuePair<Person, bool>(c, false));
             foreach (PartyMember m in c.Party.Where(m => m.Id != c.Id))
             {
-                Person p = (Person)data.FindChara(m.Id) ?? data.Allies.FirstOrDefault(a => a.Id == m.Id);
+                Person p = data.FindChara(m.Id) ?? data.Allies.FirstOrDefault(a => a.Id == m.Id);
                 if (p != null)
                 {
                     list.Add(new KeyValuePair<Person, bool>(p, m.Team));
